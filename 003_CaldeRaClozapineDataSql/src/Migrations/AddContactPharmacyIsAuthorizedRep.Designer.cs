@@ -1,0 +1,28 @@
+namespace CaldeRa.Clozapine.Data.Sql.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed partial class AddContactPharmacyIsAuthorizedRep : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(AddContactPharmacyIsAuthorizedRep));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "201902202006017_AddContactPharmacyIsAuthorizedRep"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

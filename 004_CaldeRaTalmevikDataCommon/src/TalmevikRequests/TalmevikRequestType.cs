@@ -1,0 +1,13 @@
+namespace CaldeRa.Talmevik.Data.Common.TalmevikRequests
+{
+    /// <summary>
+    /// Stored as integers; Application is 0 and is therefore the default.
+    /// </summary>
+    public enum TalmevikRequestType
+    {
+        Application = 0,
+        Monitoring = 1,
+        Override = 2,
+        Termination = 3
+    }
+}

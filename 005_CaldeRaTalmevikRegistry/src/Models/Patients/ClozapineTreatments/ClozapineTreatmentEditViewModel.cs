@@ -1,0 +1,86 @@
+using CaldeRa.Talmevik.Data.Common.ClozapineTreatments;
+using System;
+using System.Web.Mvc;
+using CaldeRa.Talmevik.Data.Common.StopCodes;
+
+namespace CaldeRa.Talmevik.Registry.Models.Patients.ClozapineTreatments
+{
+    /// <summary>
+    /// Edit page for one treatment, with the lists that feed its drop-downs.
+    /// </summary>
+    public class ClozapineTreatmentEditViewModel : ClozapineTreatmentBaseViewModel
+    {
+        public SelectList TreatmentStati { get; set; }
+        public SelectList MonitoringFrequencies { get; set; }
+        public SelectList StopCodes { get; set; }
+
+        /// <summary>
+        /// Sets breadcrumbs for the Clozapine Treatment controller area; cozapine treatment in the patient context
+        /// </summary>
+        public override void InitializeBreadcrumbs(string baseUrl, int patientId)
+        {
+            // Base entries come first so "Edit" ends the trail.
+            base.InitializeBreadcrumbs(baseUrl, patientId);
+            Breadcrumbs.Add(new BreadcrumbItem()
+            {
+                ItemName = "Edit",
+                Url = ""
+            });
+        }
+
+        public ClozapineTreatmentEditViewModel()
+        {
+
+        }
+
+        public ClozapineTreatmentEditViewModel(ClozapineTreatment reg)
+            : base(reg)
+        {
+
+        }
+
+        /// <summary>
+        /// Builds a treatment holding only the editable fields; related records carry just a value
+        /// or Id, and patient, prescriber, facility, start date and diagnosis stay unset.
+        /// </summary>
+        internal ClozapineTreatment ToClozapineTreatment()
+        {
+            var reg = new ClozapineTreatment
+            {
+                Id = this.Id,
+                DailyDose = this.DailyDose,
+
+                // add in updated monitoring frequency
+                MonitoringFrequency = new MonitoringFrequency
+                {
+                    Value = this.MonitoringFrequency
+                },
+                
+                TreatmentStatus = new TreatmentStatus
+                {
+                    Value = this.TreatmentStatus
+                },
+                StopDescription = this.StopDescription,
+                StopCode = new StopCode
+                {
+                    Id = this.StopCodeId
+                }
+            };
+
+            // A blank or unparseable stop date leaves StopDate at its default instead of throwing;
+            // parsing uses the current culture.
+            if (DateTime.TryParse(this.StopDate, out var stopDate))
+            {
+                reg.StopDate = stopDate;
+            }
+
+            // Same rule for the monitoring change date: bad or empty text is skipped quietly.
+            if (DateTime.TryParse(this.MonitoringFrequencyDate, out var mfDate))
+            {
+                reg.MonitoringFrequencyDate = mfDate;
+            }
+
+            return reg;
+        }
+    }
+}

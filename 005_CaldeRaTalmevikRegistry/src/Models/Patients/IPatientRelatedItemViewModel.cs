@@ -1,0 +1,9 @@
+using System.Web;
+
+namespace CaldeRa.Talmevik.Registry.Models.Patients
+{
+    public interface IPatientRelatedItemViewModel
+    {
+        PatientListItemViewModel Patient { get; set; }
+    }
+}
