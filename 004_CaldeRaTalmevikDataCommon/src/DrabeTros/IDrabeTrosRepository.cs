@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using CaldeRa.Talmevik.Data.Common.RegistryUsers;
 using CaldeRa.Talmevik.Data.Common.Repository;
 using CaldeRa.Talmevik.Data.Common.Results;
-using CaldeRa.Talmevik.Data.Common.Results.Services;
 
 namespace CaldeRa.Talmevik.Data.Common.DrabeTros
 {

@@ -2,7 +2,6 @@ using System.Threading.Tasks;
 using CaldeRa.Talmevik.Data.Common.Deas;
 using CaldeRa.Talmevik.Data.Common.PhoneNumbers;
 using CaldeRa.Talmevik.Data.Common.Results;
-using CaldeRa.Talmevik.Data.Common.Results.Messages;
 
 namespace CaldeRa.Talmevik.Data.Common.Pharmacies
 {

@@ -17,7 +17,7 @@ namespace CaldeRa.Talmevik.Data.Common.Repository
         /// <summary>
         /// Returns the lookup repository for T, where T must derive from Lookup.
         /// </summary>
-        Lookups.ILookupRepository<T> GetLookupRepository<T>() where T : Lookups.Lookup;
+        Lookups.ILookupRepository<T> GetLookupRepository<T>() where T : Lookup;
 
         /// <summary>
         /// The user in whose context the repositories act.

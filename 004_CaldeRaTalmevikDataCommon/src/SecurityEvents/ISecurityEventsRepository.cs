@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using CaldeRa.Talmevik.Data.Common.Repository;
 using CaldeRa.Talmevik.Data.Common.Results;
-using CaldeRa.Talmevik.Data.Common.Results.Messages;
 
 namespace CaldeRa.Talmevik.Data.Common.SecurityEvents
 {
