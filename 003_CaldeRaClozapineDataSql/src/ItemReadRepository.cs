@@ -180,6 +180,10 @@ namespace CaldeRa.Clozapine.Data.Sql
         }
 
 
+        public virtual Task<OperationResult> Exists(T item) => Task.FromResult(new OperationResult());
+
+        public virtual Task<bool> AnyDependents(int id) => Task.FromResult(false);
+
         /// <summary>
         /// Has no setter and no default, so it is null unless a subclass overrides it. ReadAll and
         /// ReadPage require it.

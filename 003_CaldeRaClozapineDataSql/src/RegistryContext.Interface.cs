@@ -117,6 +117,7 @@ namespace CaldeRa.Clozapine.Data.Sql
         /// LoadReferencesAsync does.
         /// </summary>
         DbEntityEntry Entry(object entity);
+        DbEntityEntry<TEntity> Entry<TEntity>(TEntity entity) where TEntity : class;
         DbSet<SecurityEvent> SecurityEvents { get; set; }
         DbSet<SecurityEventType> SecurityEventType { get; set; }
         DbSet<SystemAdministrator> SystemAdministrators { get; set; }

@@ -50,7 +50,7 @@ namespace CaldeRa.Clozapine.Data.Sql
     /// </summary>
     public class TalmevikContext : DbContext, IRegistryContext
     {
-        public TalmevikContext() : base()
+        public TalmevikContext() : base("name=TalmevikContext")
         {
             // This runs on every construction but only creates the database when none exists. It
             // never alters or drops an existing schema, so model changes here do not reach a
@@ -137,6 +137,15 @@ namespace CaldeRa.Clozapine.Data.Sql
             // keeping cascades explicit keeps those paths visible.
             modelBuilder.Conventions.Remove<System.Data.Entity.ModelConfiguration.Conventions.OneToManyCascadeDeleteConvention>();
             modelBuilder.Conventions.Remove<System.Data.Entity.ModelConfiguration.Conventions.ManyToManyCascadeDeleteConvention>();
+            // The SQLite provider has no datetime2 store type, so the entities' [Column] attributes are
+            // applied here with datetime2 read as datetime; names and orders are kept as written.
+            modelBuilder.Conventions.Remove<System.Data.Entity.ModelConfiguration.Conventions.ColumnAttributeConvention>();
+            modelBuilder.Properties().Having(p => (System.ComponentModel.DataAnnotations.Schema.ColumnAttribute)System.Attribute.GetCustomAttribute(p, typeof(System.ComponentModel.DataAnnotations.Schema.ColumnAttribute), true)).Configure((c, a) =>
+            {
+                if (a.Name != null) c.HasColumnName(a.Name);
+                if (a.TypeName != null) c.HasColumnType(a.TypeName == "datetime2" ? "datetime" : a.TypeName);
+                if (a.Order >= 0) c.HasColumnOrder(a.Order);
+            });
 
             // Role
             modelBuilder.Entity<Role>().HasMany(r => r.Permissions).WithMany();

@@ -58,7 +58,7 @@ namespace CaldeRa.Clozapine.Data.Sql.ClozapineSettings
         /// </summary>
         /// <param name="settingNameValue"></param>
         /// <returns></returns>
-        public async Task<ItemResult<ClozapineSetting>> Read(int settingNameValue)
+        public new async Task<ItemResult<ClozapineSetting>> Read(int settingNameValue)
         {
             var returnResult = new ItemResult<ClozapineSetting>
             {

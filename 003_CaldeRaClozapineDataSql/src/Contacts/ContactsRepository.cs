@@ -249,6 +249,15 @@ namespace CaldeRa.Clozapine.Data.Sql.Contacts
         }
 
         /// <summary>
+        /// A contact's facility link has no Active flag, so active links the facility and inactive
+        /// unlinks it.
+        /// </summary>
+        public async Task<OperationResult> EditFacility(int contactId, int facilityId, bool facActive)
+        {
+            return facActive ? await AssociateFacility(contactId, facilityId) : await DisassociateFacility(contactId, facilityId);
+        }
+
+        /// <summary>
         /// Loads the tracked contact with everything the update and link methods touch.
         /// FirstOrDefaultAsync yields null when no contact has this id.
         /// </summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Threading.Tasks;
-using CaldeRa.Talmevik.Data.Common.Extensions;
 using CaldeRa.Talmevik.Data.Common.FacilityRegistryUsers;
 using CaldeRa.Talmevik.Data.Common.Facilities;
 using CaldeRa.Talmevik.Data.Common.RegistryUsers;
@@ -233,7 +232,7 @@ namespace CaldeRa.Clozapine.Data.Sql.FacilityRegistryUsers
         /// Get the Non-queried base list
         /// </summary>
         /// <returns></returns>
-        protected IQueryable<FacilityRegistryUser> GetBaseListQuery()
+        protected override IQueryable<FacilityRegistryUser> GetBaseListQuery()
         {
             IQueryable<FacilityRegistryUser> returnResult;
 

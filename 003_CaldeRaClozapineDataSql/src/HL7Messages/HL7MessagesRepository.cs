@@ -3,24 +3,52 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Entity;
 using System.Linq;
+using System.Threading.Tasks;
 using CaldeRa.Talmevik.Data.Common.Hl7Messages;
 using CaldeRa.Talmevik.Data.Common.Results;
 
 namespace CaldeRa.Clozapine.Data.Sql.HL7Messages
 {
-  class HL7MessagesRepository : IHl7MessagesRepository
+  class HL7MessagesRepository : ItemReadRepository<Hl7MessageDump>, IHl7MessagesRepository
   {
-    protected IRegistryContext context { get; set; }
-
-    protected DbSet<Hl7MessageDump> dbSet { get; set; }
-
-    public HL7MessagesRepository(IRegistryContext context)
+    public HL7MessagesRepository(IRegistryContext context) : base(context)
     {
       this.context = context;
       dbSet = context.Set<Hl7MessageDump>();
     }
 
-    protected virtual IQueryable<Hl7MessageDump> GetBaseListQuery()
+    protected override Func<Hl7MessageDump, object> SortKey => m => m.Recieved;
+
+    // Hl7MessageDump is not IStampable, so its writes carry no Created/LastModified stamps.
+    public virtual async Task<ItemResult<Hl7MessageDump>> Create(Hl7MessageDump item)
+    {
+      dbSet.Add(item);
+      return new ItemResult<Hl7MessageDump> { Item = item, Success = await context.SaveChangesAsync() > 0 };
+    }
+
+    public virtual async Task<ItemResult<Hl7MessageDump>> Update(Hl7MessageDump item)
+    {
+      context.Entry(item).State = EntityState.Modified;
+      return new ItemResult<Hl7MessageDump> { Item = item, Success = await context.SaveChangesAsync() > 0 };
+    }
+
+    public virtual async Task<OperationResult> Delete(Hl7MessageDump item)
+    {
+      dbSet.Attach(item);
+      dbSet.Remove(item);
+      return new OperationResult { Success = await context.SaveChangesAsync() > 0 };
+    }
+
+    public virtual async Task<OperationResult> Delete(int id)
+    {
+      var item = dbSet.Find(id);
+      if (item == null)
+        return new OperationResult { Message = "Item not found" };
+      dbSet.Remove(item);
+      return new OperationResult { Success = await context.SaveChangesAsync() > 0 };
+    }
+
+    protected override IQueryable<Hl7MessageDump> GetBaseListQuery()
     {
       return dbSet.AsQueryable();
     }

@@ -10,7 +10,6 @@ using CaldeRa.Talmevik.Data.Common.Prescriptions;
 using CaldeRa.Talmevik.Data.Common.RegistryUsers;
 using CaldeRa.Talmevik.Data.Common.Repository;
 using CaldeRa.Talmevik.Data.Common.Results;
-using CaldeRa.Talmevik.Data.Sql.Repository;
 
 namespace CaldeRa.Clozapine.Data.Sql.Medications
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data.Entity;
 using System.Linq;
 using System.Threading.Tasks;
-using CaldeRa.Clozapine.Data.Sql.Repository;
 using CaldeRa.Talmevik.Data.Common.Deas;
 using CaldeRa.Talmevik.Data.Common.Facilities;
 using CaldeRa.Talmevik.Data.Common.Pharmacies;

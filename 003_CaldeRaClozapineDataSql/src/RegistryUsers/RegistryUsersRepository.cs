@@ -307,7 +307,7 @@ namespace CaldeRa.Clozapine.Data.Sql.RegistryUsers
         {
             var returnResult = new PagedListResult<FacilityRegistryUser>();
             Func<FacilityRegistryUser, string> sortKey;
-            if (sort == UserSortOptions.UserName)
+            if (sort == UserSortOptions.Username)
             {
                 sortKey = user => user.RegistryUser.UserName;
             }
@@ -367,7 +367,7 @@ namespace CaldeRa.Clozapine.Data.Sql.RegistryUsers
             return resultList;
         }
 
-        public async Task<ItemResult<RegistryUser>> ReadAsync(int userId)
+        public override async Task<ItemResult<RegistryUser>> ReadAsync(int userId)
         {
             var result = new ItemResult<RegistryUser>();
             var item = await dbSet.AsNoTracking().Include(u => u.PhoneNumber.PhoneNumberType).Include(u => u.Roles).FirstOrDefaultAsync(u => u.Id == userId);
@@ -390,7 +390,7 @@ namespace CaldeRa.Clozapine.Data.Sql.RegistryUsers
         /// </summary>
         public PagedListResult<RegistryUser> ReadPage(int page, int pageSize, ListSortDirection sortDirection, UserSortOptions sort, bool includeInactive)
         {
-            if (sort == UserSortOptions.UserName)
+            if (sort == UserSortOptions.Username)
             {
                 sortKey = user => user.UserName;
             }

@@ -113,6 +113,14 @@ namespace CaldeRa.Clozapine.Data.Sql.SystemAdministrators
             return returnResult;
         }
 
+        /// <summary>
+        /// The administrator rows of one registry user.
+        /// </summary>
+        public async Task<ListResult<SystemAdministrator>> ReadAll(int userID)
+        {
+            return new ListResult<SystemAdministrator> { List = await GetBaseListQuery().Include(a => a.User).Where(a => a.User.Id == userID).ToListAsync(), Success = true };
+        }
+
         #endregion
 
         private async Task<SystemAdministrator> GetAttachedOriginal(SystemAdministrator item)
