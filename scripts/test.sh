@@ -16,4 +16,15 @@ if [ ${#need[@]} -gt 0 ]; then
 fi
 
 dotnet build CaldeRa.Talmevik.sln -nologo -v q
-xvfb-run -a dotnet test CaldeRa.Talmevik.sln --no-build -nologo
+# The SQLite native library that the database tests load exists for linux-x64 only.
+db_tests="tests/Data.Tests tests/Registry.Tests"
+rc=0
+for t in tests/*/; do
+  t=${t%/}
+  if [ "$(uname -m)" != x86_64 ] && [[ " $db_tests " == *" $t "* ]]; then
+    echo "SKIPPED $t: the SQLite native library exists for linux-x64 only, and this machine is $(uname -m)"
+    continue
+  fi
+  xvfb-run -a dotnet test "$t" --no-build -nologo || rc=1
+done
+exit $rc

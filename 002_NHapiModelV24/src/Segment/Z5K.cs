@@ -1,4 +1,5 @@
 using System;
+using NHapi.Base;
 using NHapi.Base.Log;
 using NHapi.Base.Model;
 using NHapi.Base.Parser;
