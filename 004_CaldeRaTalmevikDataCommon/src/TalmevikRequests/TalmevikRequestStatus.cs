@@ -11,6 +11,12 @@ namespace CaldeRa.Talmevik.Data.Common.TalmevikRequests
         Resubmitted = 3,
         Authorized = 4,
         Canceled = 5,
-        Denied = 6
+        Denied = 6,
+        // Statuses the dashboard shows; added at the end so stored values keep their meaning.
+        InReview = 7,
+        SearchForPatient = 8,
+        IndicationMismatch = 9,
+        ProcessedInREMS = 10,
+        Completed = 11
     }
 }

@@ -8,6 +8,10 @@ namespace CaldeRa.Talmevik.Data.Common.TalmevikRequests
         Application = 0,
         Monitoring = 1,
         Override = 2,
-        Termination = 3
+        Termination = 3,
+        // Request kinds the dashboard shows; added at the end so stored values keep their meaning.
+        OneTimePrescription = 4,
+        PreMedicationOnly = 5,
+        EmergenceSampleRequest = 6
     }
 }

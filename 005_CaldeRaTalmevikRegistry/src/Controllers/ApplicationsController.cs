@@ -36,7 +36,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
         }
 
         /// <summary>Gets the Application List View page</summary>
-        [RequiresPermission(ApplicationRead)]
+        [RequiresPermission(ReadApplications)]
         public ActionResult Index(int page = 1, int pageSize = 10, string search = "") {
             var vm = new ApplicationListViewModel();
             vm.InitializeBreadcrumbs(BaseUrl);
@@ -62,7 +62,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 
         /// <summary>Gets the Application page</summary>
         [HttpGet]
-        [RequiresPermission(ApplicationReadWrite)]
+        [RequiresPermission(WriteApplications)]
         public async Task<ActionResult> Create() {
             var model = new ApplicationCreateViewModel();
             await PrepViewModel(model);
@@ -73,7 +73,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 
         /// <summary>Posts the Application page</summary>
         [HttpPost]
-        [RequiresPermission(ApplicationReadWrite)]
+        [RequiresPermission(WriteApplications)]
         [ValidateAntiForgeryToken()]
         public async Task<ActionResult> Create(ApplicationBaseViewModel model) {
             ActionResult returnVal = null;
@@ -108,7 +108,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 
         /// <summary>Gets the Application page</summary>
         [HttpGet]
-        [RequiresPermission(ApplicationReadWrite)]
+        [RequiresPermission(WriteApplications)]
         public async Task<ActionResult> Edit(int id, int tab = 1) {
             ActionResult returnVal = null;
             var model = new ApplicationEditViewModel();
@@ -134,7 +134,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 
         /// <summary>Posts the Application page</summary>
         [HttpPost]
-        [RequiresPermission(ApplicationReadWrite)]
+        [RequiresPermission(WriteApplications)]
         [ValidateAntiForgeryToken()]
         public async Task<ActionResult> Edit(ApplicationBaseViewModel model) {
             ActionResult returnVal = null;
@@ -178,7 +178,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 
         /// <summary>Completes the Application by transferring data to the POS</summary>
         [HttpPost]
-        [RequiresPermission(ApplicationReadWrite)]
+        [RequiresPermission(WriteApplications)]
         [ValidateAntiForgeryToken()]
         public async Task<ActionResult> Complete(int appId) {
             ActionResult returnResult = null;
@@ -233,7 +233,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 
         /// <summary>Gets the Application Information page (read-only)</summary>
         [HttpGet]
-        [RequiresPermission(ApplicationRead)]
+        [RequiresPermission(ReadApplications)]
         public async Task<ActionResult> Details(int id) {
             var model = new ApplicationDetailsViewModel();
             var result = await Repository.Applications.ReadAsync(id);
@@ -253,7 +253,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
         /// <summary>Deletes the Application posted to this method</summary>
         [HttpPost]
         [ValidateAntiForgeryToken()]
-        [RequiresPermission(ApplicationDelete)]
+        [RequiresPermission(DeleteApplications)]
         public async Task<ActionResult> Delete(int deleteId) {
             ActionResult returnResult = null;
             if (deleteId < 1) {
@@ -287,7 +287,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 
         /// <summary>Posts the ApplicationHistory page</summary>
         [HttpPost]
-        [RequiresPermission(ApplicationReadWrite)]
+        [RequiresPermission(WriteApplications)]
         [ValidateAntiForgeryToken()]
         public async Task<ActionResult> Comment(int appId, string comment) {
             ActionResult returnVal = null;
@@ -309,7 +309,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 
         /// <summary>Posts the ApplicationHistory page</summary>
         [HttpPost]
-        [RequiresPermission(ApplicationReadWrite)]
+        [RequiresPermission(WriteApplications)]
         [ValidateAntiForgeryToken()]
         public async Task<ActionResult> AddComment(ApplicationCommentViewModel model) {
             ActionResult returnVal = null;
@@ -394,8 +394,8 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
                     Ssn = app.PatientSsn,
                     Race = app.PatientRace,
                     Ethnicity = app.PatientEthnicity,
-                    TreatmentStatus = new TreatmentStatus { Value = TreatmentStatusValue.Enrolled },
-                    FileLocation = new FileLocation { Value = FileLocationValue.Enrollment },
+                    TreatmentStatus = new TreatmentStatus { Value = TreatmentStatusValue.Active },
+                    FileLocation = new FileLocation { Value = FileLocationValue.UnknownTBD },
                     TalmevikId = app.TalmevikId
                 };
                 if (app.PatientSex != null)
@@ -580,7 +580,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
             model.Status.Brands = GetLookupSelectList<Brand>();
 
             //Diagnosis tab
-            var codeResult = await Repository.DiagnosisCodes.Read(CodeSetValue.ICD10);
+            var codeResult = await Repository.DiagnosisCodes.Read(CodeSetValue.Icd10);
             if (!codeResult.Success) {
                 Error(codeResult.Message);
             }

@@ -42,7 +42,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// </summary>
         /// <returns>An action result</returns>
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.ClozapineSettingsRead)]
+        [RequiresPermission(RegistryPermissionValue.ReadSettings)]
         public async Task<ActionResult> Index()
         {
             // The model is built and its breadcrumbs set even when the read fails, so the page
@@ -66,7 +66,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="id">The setting ID</param>
         /// <returns>An action result</returns>
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.ClozapineSettingsAddUpdate)]
+        [RequiresPermission(RegistryPermissionValue.WriteSettings)]
         public async Task<ActionResult> Edit(int? id)
         {
             ActionResult returnResult = null;
@@ -107,7 +107,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <returns>An action result</returns>
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.ClozapineSettingsAddUpdate)]
+        [RequiresPermission(RegistryPermissionValue.WriteSettings)]
         public async Task<ActionResult> Edit(ClozapineSettingsEditViewModel model)
         {
             // This stays null on every failure path. The block after the branches uses that to

@@ -34,7 +34,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.AccessClozapineTreatments)]
+        [RequiresPermission(RegistryPermissionValue.ReadClozapineTreatments)]
         public async Task<ActionResult> Index(int patientId, int page = 1, int pageSize = 15)
         {
             var model = new ClozapineTreatmentListViewModel();
@@ -87,7 +87,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.EditClozapineTreatments)]
+        [RequiresPermission(RegistryPermissionValue.WriteClozapineTreatments)]
         public async Task<ActionResult> Edit(int id)
         {
             var model = new ClozapineTreatmentEditViewModel();
@@ -135,7 +135,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.EditClozapineTreatments)]
+        [RequiresPermission(RegistryPermissionValue.WriteClozapineTreatments)]
         public async Task<ActionResult> Edit(ClozapineTreatmentEditViewModel model)
         {
             ActionResult result = null;
@@ -183,7 +183,115 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.AccessClozapineTreatments)]
+        [RequiresPermission(RegistryPermissionValue.WriteClozapineTreatments)]
+        public async Task<ActionResult> Create(int patientId)
+        {
+            var model = new ClozapineTreatmentEditViewModel();
+
+            if (patientId < 1)
+            {
+                Error("Invalid patient id");
+            }
+            else
+            {
+                var patientResult = await Repository.Patients.ReadAsync(patientId);
+                if (!patientResult.Success)
+                {
+                    Error("Patient not found");
+                }
+                else
+                {
+                    model.Patient = new PatientListItemViewModel(patientResult.Item);
+                }
+            }
+
+            if (model.Patient != null)
+            {
+                PrepModel(model);
+
+                model.PageTitle = "Add Clozapine Treatment - " + model.Patient.PatientName + " (" + model.Patient.Last4 + ")";
+            }
+
+            // The add form is the edit form with an Id of 0.
+            return View("Edit", model);
+        }
+
+        [HttpPost]
+        [ValidateAntiForgeryToken]
+        [RequiresPermission(RegistryPermissionValue.WriteClozapineTreatments)]
+        public async Task<ActionResult> Create(ClozapineTreatmentEditViewModel model)
+        {
+            ActionResult result = null;
+
+            var treatment = model.ToClozapineTreatment();
+            treatment.Patient = new Patient() {Id = model.Patient.Id};
+
+            var createResult = await Repository.ClozapineTreatments.Create(treatment);
+
+            if (!createResult.Success)
+            {
+                Error(createResult.Message);
+
+                var patientResult = Repository.Patients.Read(model.Patient.Id);
+
+                if (!patientResult.Success)
+                {
+                    Error(patientResult.Message);
+                }
+                else
+                {
+                    model.Patient = new PatientListItemViewModel(patientResult.Item);
+                }
+
+                PrepModel(model);
+                model.PageTitle = "Add Clozapine Treatment - " + model.Patient.PatientName + " (" + model.Patient.Last4 + ")";
+                result = View("Edit", model);
+            }
+            else
+            {
+                Success("The treatment has been added successfully");
+                result = RedirectToAction("Details", "Patients", new {id = model.Patient.Id});
+            }
+
+            return result;
+        }
+
+        [HttpPost]
+        [ValidateAntiForgeryToken]
+        [RequiresPermission(RegistryPermissionValue.DeleteClozapineTreatments)]
+        public async Task<ActionResult> Delete(int deleteId)
+        {
+            // -1 when the treatment cannot be read; Index then reports "Invalid patient id".
+            int patientId = -1;
+            if (deleteId < 1)
+            {
+                Error("Invalid treatment id");
+            }
+            else
+            {
+                var readResult = await Repository.ClozapineTreatments.ReadAsync(deleteId);
+                if (!readResult.Success)
+                {
+                    Error(readResult.Message);
+                }
+                else
+                {
+                    if (readResult.Item.Patient != null)
+                    {
+                        patientId = readResult.Item.Patient.Id;
+                    }
+
+                    var deleteResult = await Repository.ClozapineTreatments.Delete(deleteId);
+                    if (!deleteResult.Success) { Error(deleteResult.Message); }
+                    else { Success("The treatment has been deleted"); }
+                }
+            }
+
+            return RedirectToAction("Index", new { patientId = patientId });
+        }
+
+        [HttpGet]
+        [RequiresPermission(RegistryPermissionValue.ReadClozapineTreatments)]
         public async Task<ActionResult> Details(int id)
         {
             var model = new ClozapineTreatmentDetailsViewModel();

@@ -53,7 +53,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="searchContactType">The search term for the contactType ID</param>
         /// <returns>An action result</returns>
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.ContactsRead)]
+        [RequiresPermission(RegistryPermissionValue.ReadContacts)]
         public async Task<ActionResult> Index(int page = 1, int pageSize = 10, string searchLast = "", string searchStation = "", string searchContactType = "")
         {
             ContactListViewModel model = new ContactListViewModel();
@@ -104,7 +104,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="REMSAuthorizedRepPharmacyId">The pharmacy ID (optional)</param>
         /// <returns>an action result</returns>
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.ContactsCreate)]
+        [RequiresPermission(RegistryPermissionValue.WriteContacts)]
         public async Task<ActionResult> Add(int? REMSAuthorizedRepPharmacyId = null)
         {
             ContactAddViewModel model = new ContactAddViewModel();
@@ -126,7 +126,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <returns>An action result</returns>
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.ContactsCreate)]
+        [RequiresPermission(RegistryPermissionValue.WriteContacts)]
         public async Task<ActionResult> Add(ContactBaseViewModel model)
         {
             ActionResult returnResult = null;
@@ -225,8 +225,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
                 this.PrepViewModel(model);
                 model.PageTitle = "Add Contact";
-                // This renders the view named "Edit", while the GET actions render "AddEdit".
-                returnResult = this.View("Edit", model);
+                returnResult = this.View("AddEdit", model);
             }
 
             return returnResult;
@@ -238,7 +237,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="contactId">the contact ID</param>
         /// <param name="facilityId">The facility ID to add</param>
         /// <returns>a redirect action result</returns>
-        [RequiresPermission(RegistryPermissionValue.ContactsCreate)]
+        [RequiresPermission(RegistryPermissionValue.WriteContacts)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> AddFacility(int contactId, int facilityId)
@@ -286,7 +285,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="id">the ID of the contact</param>
         /// <param name="deleteContactFacId">the ID of the facility</param>
         /// <returns>a redirect action result</returns>
-        [RequiresPermission(RegistryPermissionValue.ContactsCreate)]
+        [RequiresPermission(RegistryPermissionValue.WriteContacts)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> RemoveFacility(int id, int deleteContactFacId)
@@ -326,7 +325,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="contactId">the contact ID</param>
         /// <param name="pharmacyId">the pharmacy ID to add</param>
         /// <returns>a redirect action result</returns>
-        [RequiresPermission(RegistryPermissionValue.ContactsCreate)]
+        [RequiresPermission(RegistryPermissionValue.WriteContacts)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> AddPharmacy(int contactId, int pharmacyId)
@@ -372,7 +371,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="id">the ID of the contact</param>
         /// <param name="deleteContactPharmId">the ID of the pharmacy</param>
         /// <returns>a redirect action result</returns>
-        [RequiresPermission(RegistryPermissionValue.ContactsCreate)]
+        [RequiresPermission(RegistryPermissionValue.WriteContacts)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> RemovePharmacy(int id, int deleteContactPharmId)
@@ -412,7 +411,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="id">The contact ID</param>
         /// <returns>An action result</returns>
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.ContactsCreate)]
+        [RequiresPermission(RegistryPermissionValue.WriteContacts)]
         public async Task<ActionResult> Edit(int? id)
         {
             ActionResult returnResult = null;
@@ -453,7 +452,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <returns>An action result</returns>
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.ContactsCreate)]
+        [RequiresPermission(RegistryPermissionValue.WriteContacts)]
         public async Task<ActionResult> Edit(ContactBaseViewModel model)
         {
             ActionResult returnResult = null;
@@ -522,7 +521,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <returns>A redirect result</returns>
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.ContactsDelete)]
+        [RequiresPermission(RegistryPermissionValue.DeleteContacts)]
         public async Task<ActionResult> Delete(int deleteId, string search)
         {
             ActionResult returnResult = null;
@@ -582,7 +581,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="id">The contact ID</param>
         /// <returns>An action result</returns>
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.ContactsRead)]
+        [RequiresPermission(RegistryPermissionValue.ReadContacts)]
         public async Task<ActionResult> Details(int? id)
         {
             ActionResult returnResult = null;
@@ -621,7 +620,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <returns>an action result</returns>
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.ContactsCreate)]
+        [RequiresPermission(RegistryPermissionValue.WriteContacts)]
         public async Task<ActionResult> SaveEmailAddress(ContactEditViewModel model)
         {
             ActionResult returnResult = null;
@@ -672,7 +671,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <returns>a redirect action result</returns>
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.ContactsCreate)]
+        [RequiresPermission(RegistryPermissionValue.WriteContacts)]
         public async Task<ActionResult> DeleteEmailAddress(int contactId, int emailId)
         {
             ActionResult returnResult = null;
@@ -699,7 +698,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <returns>an action result</returns>
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.ContactsCreate)]
+        [RequiresPermission(RegistryPermissionValue.WriteContacts)]
         public async Task<ActionResult> SavePhoneNumber(ContactEditViewModel model)
         {
             ActionResult returnResult = null;
@@ -746,7 +745,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <returns>a redirect action result</returns>
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.ContactsCreate)]
+        [RequiresPermission(RegistryPermissionValue.WriteContacts)]
         public async Task<ActionResult> DeletePhoneNumber(int contactId, int phoneId)
         {
             ActionResult returnResult = null;

@@ -64,8 +64,8 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
             //To do requests
             TalmevikRequestViewModel request = new TalmevikRequestViewModel {
                 RequestDate = "10/21/18 12:12:23 AM",
-                RequestType = TalmevikRequestType.NewRequest,
-                Status = TalmevikRequestStatus.Pending,
+                RequestType = TalmevikRequestType.Application,
+                Status = TalmevikRequestStatus.Submitted,
                 Prescriber = "Testing, Physician MD",
                 Patient = "Veteran, One"
             };
@@ -106,7 +106,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
             //Pending requests
             request = new TalmevikRequestViewModel {
                 RequestDate = "10/21/18 12:12:23 AM",
-                RequestType = TalmevikRequestType.NewRequest,
+                RequestType = TalmevikRequestType.Application,
                 Status = TalmevikRequestStatus.SearchForPatient,
                 Prescriber = "Testing, Physician MD",
                 Patient = "Veteran, One"
@@ -146,7 +146,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
             //Completed requests
             request = new TalmevikRequestViewModel {
                 RequestDate = "10/21/18 12:12:23 AM",
-                RequestType = TalmevikRequestType.NewRequest,
+                RequestType = TalmevikRequestType.Application,
                 Status = TalmevikRequestStatus.Denied,
                 Prescriber = "Testing, Physician MD",
                 Patient = "Veteran, One"

@@ -19,11 +19,11 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 		#region Action Methods
 
 		[HttpGet]
-		[RequiresPermission(RegistryPermissionValue.ViewDiagnosisCodes)]
+		[RequiresPermission(RegistryPermissionValue.ReadMasterListItems)]
 		public ActionResult Index(int page = 1, int pageSize = 15) {
 			DiagnosisCodeListViewModel model = new DiagnosisCodeListViewModel();
 
-			var result = Repository.DiagnosisCodes.ReadPage(page, pageSize);
+			var result = Repository.DiagnosisCodes.ReadPage(page, pageSize, System.ComponentModel.ListSortDirection.Ascending);
 
 			if (!result.Success) {
 				// On a failed read, paging and codes are left unset, but the page still renders
@@ -46,7 +46,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 		}
 
 		[HttpGet]
-		[RequiresPermission(RegistryPermissionValue.EditDiagnosisCodes)]
+		[RequiresPermission(RegistryPermissionValue.WriteMasterListItems)]
 		public async Task<ActionResult> Edit(int id = -1) {
 			DiagnosisCodeEditViewModel model = new DiagnosisCodeEditViewModel();
 
@@ -76,7 +76,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 
 		[HttpPost]
 		[ValidateAntiForgeryToken]
-		[RequiresPermission(RegistryPermissionValue.EditDiagnosisCodes)]
+		[RequiresPermission(RegistryPermissionValue.WriteMasterListItems)]
 		public async Task<ActionResult> Edit(DiagnosisCodeBaseViewModel model) {
 
 			// Starts as null and is set only on success, which tells the fallback block below
@@ -118,7 +118,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 		}
 
 		[HttpGet]
-		[RequiresPermission(RegistryPermissionValue.EditDiagnosisCodes)]
+		[RequiresPermission(RegistryPermissionValue.WriteMasterListItems)]
 		public ActionResult Create() {
 			DiagnosisCodeCreateViewModel model = new DiagnosisCodeCreateViewModel();
 
@@ -133,7 +133,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 
 		[HttpPost]
 		[ValidateAntiForgeryToken]
-		[RequiresPermission(RegistryPermissionValue.EditDiagnosisCodes)]
+		[RequiresPermission(RegistryPermissionValue.WriteMasterListItems)]
 		public async Task<ActionResult> Create(DiagnosisCodeCreateViewModel model) {
 
 			ActionResult returnResult = null;
@@ -163,7 +163,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 
 		[HttpPost]
 		[ValidateAntiForgeryToken]
-		[RequiresPermission(RegistryPermissionValue.DeleteDiagnosisCodes)]
+		[RequiresPermission(RegistryPermissionValue.DeleteMasterListItems)]
 		public async Task<ActionResult> Delete(int deleteId, String search) {
 
 			ActionResult returnResult = null;

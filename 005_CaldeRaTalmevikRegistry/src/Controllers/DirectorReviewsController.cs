@@ -15,7 +15,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
     public class DirectorReviewsController : RegistryController
     {
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.AccessDirectorReviews)]
+        [RequiresPermission(RegistryPermissionValue.ReadReviews)]
         public async Task<ActionResult> Index(int pendingPage = 1, int pendingPageSize = 5, int completedPage = 1,
             int completedPageSize = 5)
         {
@@ -68,7 +68,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.EditDirectorReviews)]
+        [RequiresPermission(RegistryPermissionValue.WriteReviews)]
         public async Task<ActionResult> Post(int id, string viewName, string comment = "")
         {
             ActionResult result = null;
@@ -118,7 +118,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.AccessDirectorReviews)]
+        [RequiresPermission(RegistryPermissionValue.ReadReviews)]
         public async Task<ActionResult> Review(int id)
         {
             ActionResult result = null;

@@ -43,7 +43,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         private const string InvalidFacilityIdMessage = "Invalid Facility ID";
         
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ADMIN_INFO)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadFacilities)]
         public ActionResult Index(int page = 1, int pageSize = 10, string search="")
         {
             FacilityListViewModel model = new FacilityListViewModel();
@@ -80,7 +80,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         }
 
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ADMIN_COMPLETE)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WriteFacilities)]
         public ActionResult Create()
         {
             FacilityCreateViewModel model = new FacilityCreateViewModel();
@@ -91,7 +91,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ADMIN_COMPLETE)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WriteFacilities)]
         public async Task<ActionResult> Create(FacilityCreateViewModel model)
         {
             // A null result means "show the form again". Only a successful create sets a redirect.
@@ -153,7 +153,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return returnResult;
         }
 
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ADMIN_COMPLETE)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WriteFacilities)]
         public async Task<ActionResult> Edit(int? id)
         {
             // Zero gets past this check, so the repository read decides whether id 0 exists.
@@ -185,7 +185,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ADMIN_COMPLETE)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WriteFacilities)]
         public async Task<ActionResult> Edit(FacilityEditViewModel model)
         {
             ActionResult returnResult = null;
@@ -251,21 +251,21 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// method. Each sets the parentsOnly and multiSelect flags.
         /// </summary>
         [HttpGet]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ADMIN_INFO)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadFacilities)]
         public ActionResult SearchParents(string search, int page = 1, int pageSize = 8)
         {
             return this.Search(search, page, pageSize, true, false);
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ADMIN_INFO)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadFacilities)]
         public ActionResult SearchParentsMulti(string search, int page = 1, int pageSize = 8)
         {
             return this.Search(search, page, pageSize, true, true);
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ADMIN_INFO)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadFacilities)]
         public ActionResult Search(string search, int page = 1, int pageSize = 8)
         {
             return this.Search(search, page, pageSize, false, false);
@@ -273,7 +273,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
 
         
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ADMIN_COMPLETE)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WriteFacilities)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> SaveDea(DeaModalViewModel model)
@@ -342,7 +342,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
      
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ADMIN_COMPLETE)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WriteFacilities)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> DeleteDea(int parentId, int deaId)
@@ -368,7 +368,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ADMIN_DELETE)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.DeleteFacilities)]
         public async Task<ActionResult> Delete(int deleteId, string search)
         {
             ActionResult returnResult;
@@ -429,7 +429,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return returnResult;
         }
 
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ADMIN_INFO)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadFacilities)]
         public async Task<ActionResult> Details(int? id)
         {
             if (!id.HasValue || id < 0)
@@ -460,7 +460,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ADMIN_INFO)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadFacilities)]
         public async Task<ActionResult> Get(int id)
         {
             ItemResult<FacilityTabViewModel> returnResult = new ItemResult<FacilityTabViewModel>();
@@ -479,7 +479,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ADMIN_INFO)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadFacilities)]
         public async  Task<ActionResult> GetByStation(string station)
         {
             ItemResult<FacilityTabViewModel> returnResult = new ItemResult<FacilityTabViewModel>();

@@ -8,28 +8,19 @@ using CaldeRa.Talmevik.Data.Common.Facilities;
 using CaldeRa.Talmevik.Data.Common.FacilityRegistryUsers;
 using CaldeRa.Talmevik.Data.Common.PhoneNumbers;
 using CaldeRa.Talmevik.Data.Common.RegistryPermissions;
-using CaldeRa.Talmevik.Data.Common.RegistryRequests;
-using CaldeRa.Talmevik.Data.Common.RegistryUsers.Filters;
 using CaldeRa.Talmevik.Data.Common.Repository;
 using CaldeRa.Talmevik.Data.Common.Results;
 using CaldeRa.Talmevik.Registry.Controllers.Common;
 using CaldeRa.Talmevik.Registry.Filters;
 using CaldeRa.Talmevik.Registry.Models;
-using CaldeRa.Talmevik.Registry.Models.Facility;
 using CaldeRa.Talmevik.Registry.Models.FacilityManagement;
 using CaldeRa.Talmevik.Registry.Models.Permissions;
-using CaldeRa.Talmevik.Registry.Models.Requests;
-using CaldeRa.Talmevik.Registry.Models.RequestTypes;
 using CaldeRa.Talmevik.Registry.Models.Roles;
 using CaldeRa.Talmevik.Registry.Models.Users;
 using CaldeRa.Talmevik.Registry.Models;
 using CaldeRa.Talmevik.Data.Common.RegistryUsers;
 using System.ComponentModel;
 using CaldeRa.Talmevik.Data.Common.Roles;
-using CaldeRa.Talmevik.Data.Common.RegistryUsers.Validators;
-using CaldeRa.Talmevik.Data.Common.RegistryUsers.Helpers;
-using CaldeRa.Talmevik.Data.Common.RegistryUsers.Exceptions;
-using CaldeRa.Talmevik.Registry.Common;
 namespace CaldeRa.Talmevik.Registry.Controllers
 {
     public class FacilityManagementController : RegistryController
@@ -57,7 +48,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
             model.InitializeBreadcrumbs(BaseUrl);
             model.PageTitle = "Facility Management";
-            var systemAdmins = await Repository.Users.ReadAjaxAdmin(page: 1, pageSize: 8, str: string.Empty, whereRoleEquals: "Super Administrator");
+            var systemAdmins = await Repository.Users.ReadAjaxAdmin(page: 1, pageSize: 8, search: string.Empty, usersRoleType: "Super Administrator");
             List<RegistryUser> systemAdminsList = new List<RegistryUser>();
 
             systemAdminsList = systemAdmins.List;
@@ -72,7 +63,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
                     else
                         phoneNumber = "Unknown Phone Number";
 
-                    model.SystemAdminsPersonnelList.Add(new PersonnelCardViewModel() { Title=PersonnelCardTitleValue.SystemAdministrator , UserId = systemAdminsArray[i].Id, Name = systemAdminsArray[i].RegistryUserName.First + " " + systemAdminsArray[i].RegistryUserName.Last, Email = systemAdminsArray[i].EmailAddress, City="", State="" });
+                    model.SystemAdminsPersonnelList.Add(new PersonnelCardViewModel() { Title=PersonnelCardTitleValue.SystemAdmin , UserId = systemAdminsArray[i].Id, Name = systemAdminsArray[i].RegistryUserName.First + " " + systemAdminsArray[i].RegistryUserName.Last, Email = systemAdminsArray[i].EmailAddress, City="", State="" });
                 }
             }
 
@@ -107,7 +98,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             }
             model.FacilityParentId = facilityParentId;
             var facility = await Repository.Facilities.ReadAsync(model.FacilityParentId);
-            var FacilitiyAdminsList = Repository.FacilityRegistryUsers.ReadAllUsers(facilityId: facilityParentId);
+            var FacilitiyAdminsList = Repository.FacilityRegistryUsers.ReadAllUsers(facilityID: facilityParentId);
             FacilityRegistryUser[] FacilityAdminsArry = FacilitiyAdminsList.List.ToArray();
             if (facility.Success)
             {
@@ -128,7 +119,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
                     model.FacilityManagersPersonnelList.Add(new PersonnelCardViewModel()
                     {
-                        Title = PersonnelCardTitleValue.FacilityManager,
+                        Title = PersonnelCardTitleValue.FacilityAdmin,
                         UserId = FacilityAdminsArry[i].RegistryUser.Id,
                         Name = FacilityAdminsArry[i].RegistryUser.RegistryUserName.First + " " + FacilityAdminsArry[i].RegistryUser.RegistryUserName.Last,
                         Email = FacilityAdminsArry[i].RegistryUser.EmailAddress,
@@ -139,12 +130,12 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             }
             if (userId > 0)
             {
-                var facilityManager = await Repository.FacilityRegistryUsers.Createadmin(facilityId: facilityParentId, registryUserId: userId);
+                var facilityManager = await Repository.FacilityRegistryUsers.Createadmin(facilityParentId: facilityParentId, userId: userId);
                 if (facilityManager.Success)
                 {
                     model.FacilityManagersPersonnelList.Add(new PersonnelCardViewModel()
                     {
-                        Title = PersonnelCardTitleValue.FacilityManager,
+                        Title = PersonnelCardTitleValue.FacilityAdmin,
                         UserId = facilityManager.Item.RegistryUser.Id,
                         Name = facilityManager.Item.RegistryUser.UserName,
                         City = facilityManager.Item.Facility.Address.City,
@@ -221,7 +212,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="sort">Sort to apply to records</param>
         /// <param name="sortDir">Sort Direction</param>
         /// <returns>Users Paged List View</returns>
-        public ActionResult FacilityUsers(int page = 1, int pageSize = 10, UserSortOptions sort = UserSortOptions.First, ListSortDirection sortDir = ListSortDirection.Ascending, bool includeInactive = false)
+        public ActionResult FacilityUsers(int page = 1, int pageSize = 10, UserSortOptions sort = UserSortOptions.Username, ListSortDirection sortDir = ListSortDirection.Ascending, bool includeInactive = false)
         {
             var model = new UsersListViewModel();
             model.IncludeInactive = includeInactive;
@@ -242,7 +233,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return View(model);
         }
 
-        [Filters.RequiresPermission(RegistryPermissionValue.FacilityManagerAccess)]
+        [Filters.RequiresPermission(RegistryPermissionValue.ReadRoles)]
         public ActionResult FacilityUsersRoles(bool? isFacilityRole, int page = 1, int pageSize = 10)
         {
             var model = new RolesListViewModel();

@@ -5,7 +5,7 @@ using CaldeRa.Talmevik.Data.Common.Repository;
 using CaldeRa.Talmevik.Registry.Controllers.Common;
 using CaldeRa.Talmevik.Registry.Filters;
 using CaldeRa.Talmevik.Registry.Models.HL7Messages;
-using static CaldeRa.Talmevik.Data.Common.RegistryPermissions;
+using CaldeRa.Talmevik.Data.Common.RegistryPermissions;
 using NHapi.Base.Model;
 using NHapi.Model.V251.Datatype;
 using NLog;
@@ -30,7 +30,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         // GET: HL7Messages
-        [RequiresPermission(RegistryPermissionValue.REGISTRY_READ)]
+        [RequiresPermission(RegistryPermissionValue.ReadHL7Messages)]
         public ActionResult Index(int page = 1, int pageSize = 15, string searchReceivedDate = "",
             string searchMessageType = "")
         {
@@ -58,7 +58,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return View(model);
         }
 
-        [RequiresPermission(RegistryPermissionValue.REGISTRY_READ)]
+        [RequiresPermission(RegistryPermissionValue.ReadHL7Messages)]
         public ActionResult Details(int id, string content, DateTime date)
         {
             var model = new HL7DetailsViewModel();

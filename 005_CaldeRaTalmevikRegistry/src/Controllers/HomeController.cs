@@ -1,4 +1,6 @@
+using System;
 using System.Threading.Tasks;
+using System.Web;
 using System.Web.Mvc;
 using CaldeRa.Talmevik.Data.Common.LogEntries;
 using CaldeRa.Talmevik.Data.Common.Repository;
@@ -6,7 +8,6 @@ using CaldeRa.Talmevik.Registry.Controllers.Common;
 using CaldeRa.Talmevik.Registry.Filters;
 using CaldeRa.Talmevik.Registry.Models;
 using CaldeRa.Talmevik.Registry.Models.Home;
-using CaldeRa.Talmevik.Registry.Models.LoginHistory;
 
 namespace CaldeRa.Talmevik.Registry.Controllers
 {
@@ -95,6 +96,57 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             model.PageTitle = "Home";
             
             return View(model);
+        }
+
+        /// <summary>
+        /// POST: Home/Login. Signs the picked user in (identity name "id|userName") and keeps the
+        /// picked facility in the "Facility" cookie, which RegistryController reads on each request.
+        /// </summary>
+        /// <param name="login">The sign-in form (LoginUserId, FacilityId)</param>
+        /// <returns>Redirect to Home/Index</returns>
+        [HttpPost]
+        [AllowAnonymous]
+        [ValidateAntiForgeryToken]
+        public ActionResult Login([Bind(Prefix = "Login")] LoginViewModel login)
+        {
+            int userId;
+            if (login == null || !int.TryParse(login.LoginUserId, out userId))
+            {
+                Error("Please pick a user");
+                return RedirectToAction("Index");
+            }
+
+            var userResult = Repository.Users.Read(userId);
+            if (!userResult.Success || userResult.Item == null || !userResult.Item.Active)
+            {
+                Error(userResult.Success ? "This user cannot sign in" : userResult.Message);
+                return RedirectToAction("Index");
+            }
+
+            SignIn(string.Format("{0}|{1}", userResult.Item.Id, userResult.Item.UserName));
+
+            if (login.FacilityId > 0 && Repository.Facilities.Read(login.FacilityId).Success)
+            {
+                Response.Cookies.Add(new HttpCookie("Facility", login.FacilityId.ToString()) { HttpOnly = true });
+            }
+            else
+            {
+                Response.Cookies.Add(new HttpCookie("Facility", string.Empty) { Expires = DateTime.Now.AddDays(-1) });
+            }
+
+            return RedirectToAction("Index");
+        }
+
+        /// <summary>
+        /// GET: Home/Logout. Signs out, forgets the facility and goes back to sign-in.
+        /// </summary>
+        /// <returns>Redirect to Home/Index</returns>
+        [AllowAnonymous]
+        public ActionResult Logout()
+        {
+            SignOut();
+            Response.Cookies.Add(new HttpCookie("Facility", string.Empty) { Expires = DateTime.Now.AddDays(-1) });
+            return RedirectToAction("Index");
         }
     }
 }

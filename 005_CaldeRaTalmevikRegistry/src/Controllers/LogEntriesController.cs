@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using CaldeRa.Talmevik.Data.Common.LogEntries;
-using CaldeRa.Talmevik.Data.Common.LogEntries.Filters;
 using CaldeRa.Talmevik.Data.Common.RegistryPermissions;
-using CaldeRa.Talmevik.Data.Common.RegistryRequests.Filters;
 using CaldeRa.Talmevik.Data.Common.Repository;
 using CaldeRa.Talmevik.Data.Common.Results;
 using CaldeRa.Talmevik.Registry.Controllers.Common;
@@ -52,7 +50,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="secondDate">filter by second date</param>
         /// <returns>Log List View</returns>
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.CanAccessLogEntries)]
+        [RequiresPermission(RegistryPermissionValue.ReadSystemLogs)]
         public async Task<ActionResult> Index(int page = 1, int pageSize = 100, string level = "", string logController = "", string logAction = "", string user = "", string firstDate = "", string secondDate = "")
         {
             var model = new LogEntryListViewModel();
@@ -112,7 +110,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="id">Logs ID</param>
         /// <returns>Log Details View</returns>
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.CanAccessLogEntries)]
+        [RequiresPermission(RegistryPermissionValue.ReadSystemLogs)]
         public async Task<ActionResult> Details(int? id)
         {
             ActionResult result = null;

@@ -33,7 +33,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         {
         }
 
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.MEDICATIONS_READ)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadMasterListItems)]
         public ActionResult Index(int page = 1, int pageSize = 10, string search = "")
         {
             var model = new MedicationListViewModel();
@@ -59,7 +59,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return View(model);
         }
 
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.MEDICATIONS_CREATE)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WriteMasterListItems)]
         public ActionResult Create()
         {
             var model = new MedicationCreateViewModel();
@@ -74,7 +74,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpPost, ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.MEDICATIONS_CREATE)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WriteMasterListItems)]
         public async Task<ActionResult> Create(MedicationCreateViewModel model)
         {            
             // Stays null unless the create succeeds; a null value means the form is shown again
@@ -115,7 +115,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             
         }
 
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.MEDICATIONS_CREATE)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WriteMasterListItems)]
         public async Task<ActionResult> Edit(int? id)
         {
             ActionResult returnResult = null;
@@ -146,7 +146,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpPost, ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.MEDICATIONS_CREATE)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WriteMasterListItems)]
         public async Task<ActionResult> Edit(MedicationEditViewModel model)
         {
             ActionResult returnResult = null;
@@ -193,7 +193,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpPost, ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.MEDICATIONS_DELETE)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.DeleteMasterListItems)]
         public async Task<ActionResult> Delete(int deleteId, string search)
         {
             ActionResult returnResult = null;
@@ -266,7 +266,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return result;
         }
 
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.MEDICATIONS_READ)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadMasterListItems)]
         public async Task<ActionResult> Details(int? id)
         {
             ActionResult returnResult = null;
@@ -295,7 +295,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.MEDICATIONS_READ)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadMasterListItems)]
         public ActionResult Search(string search, int page = 1, int pageSize = 8)
         {
             ActionResult returnResult = null;

@@ -27,7 +27,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 		public PatientDiagnosesController(IRepository repo) : base(repo) { }
 
 		[HttpGet]
-		[RequiresPermission((int)RegistryPermissionValue.PatientView)]
+		[RequiresPermission((int)RegistryPermissionValue.ReadPatients)]
 		public async Task<ActionResult> Index(int patientId, int page = 1, int pageSize = 15) {
 			var model = new PatientDiagnosisListViewModel();
 
@@ -62,12 +62,12 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 		}
 
 		[HttpGet]
-		[RequiresPermission((int)RegistryPermissionValue.PatientModify)]
+		[RequiresPermission((int)RegistryPermissionValue.WritePatients)]
 		public ActionResult Create(int patientId) {
 			// New diagnoses start active and on the Ten code set unless the user picks another.
 			var model = new PatientDiagnosisCreateViewModel {
 				Active = true,
-				CodeSet = (int) CodeSetValue.Ten
+				CodeSet = (int) CodeSetValue.Icd10
 			};
 
 			if (patientId <= 0) {
@@ -92,7 +92,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 
 		[HttpPost]
 		[ValidateAntiForgeryToken]
-		[RequiresPermission((int) RegistryPermissionValue.PatientModify)]
+		[RequiresPermission((int) RegistryPermissionValue.WritePatients)]
 		public async Task<ActionResult> Create(PatientDiagnosisCreateViewModel model) {
 			ActionResult returnTo = null;
 
@@ -126,7 +126,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 		}
 
 		[HttpGet]
-		[RequiresPermission((int) RegistryPermissionValue.PatientModify)]
+		[RequiresPermission((int) RegistryPermissionValue.WritePatients)]
 		public async Task<ActionResult> Edit(int id) {
 			var model = new PatientDiagnosisEditViewModel();
 			if (id <= 0) {
@@ -156,7 +156,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 
 		[HttpPost]
 		[ValidateAntiForgeryToken]
-		[RequiresPermission((int) RegistryPermissionValue.PatientModify)]
+		[RequiresPermission((int) RegistryPermissionValue.WritePatients)]
 		public async Task<ActionResult> Edit(PatientDiagnosisCreateViewModel model) {
 			ActionResult returnTo = null;
 
@@ -187,7 +187,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 
 		[HttpPost]
 		[ValidateAntiForgeryToken]
-		[RequiresPermission((int) RegistryPermissionValue.PatientModify)]
+		[RequiresPermission((int) RegistryPermissionValue.WritePatients)]
 		public async Task<ActionResult> Delete(int deleteId) {
 			ActionResult returnTo = null;
 			int patientId = -1;
@@ -228,7 +228,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 		}
 
 		[HttpGet]
-		[RequiresPermission((int) RegistryPermissionValue.PatientView)]
+		[RequiresPermission((int) RegistryPermissionValue.ReadPatients)]
 		public async Task<ActionResult> Details(int? id) {
 			ActionResult returnTo = null;
 

@@ -25,7 +25,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 		public PatientsController(IRepository repo) : base(repo) { }
 
 		//GET - /Patients
-		[Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.Patients_Read)]
+		[Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadPatients)]
 		public ActionResult Index(int page = 1, int pageSize = 10, string searchText = "")
 		{
 			var vm = new PatientListViewModel();
@@ -60,7 +60,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 		}
 
 		//GET - /Patients/Create
-		[Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.Patients_Create)]
+		[Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WritePatients)]
 		public ActionResult Create()
 		{
 			var vm = new PatientCreateViewModel();
@@ -73,7 +73,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 		//POST - /Patients/Create
 		[HttpPost]
 		[ValidateAntiForgeryToken]
-		[CaldeRa.Talmevik.Registry.Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.Patients_Create)]
+		[CaldeRa.Talmevik.Registry.Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WritePatients)]
 		public async Task<ActionResult> Create(PatientCreateViewModel model)
 		{
 			ActionResult actionResult = null;
@@ -113,7 +113,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 		}
 
 		//GET - /Patients/Edit
-		[Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.Patients_Create)]
+		[Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WritePatients)]
 		public async Task<ActionResult> Edit(int? id)
 		{
 			ActionResult actionResult = null;
@@ -144,7 +144,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 			return actionResult;
 		}
 
-		[Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.Patients_Read)]
+		[Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadPatients)]
 		public async Task<ActionResult> Details(int? id)
 		{
 			ActionResult actionResult = null;
@@ -226,7 +226,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 			return actionResult;
 		}
 
-		[Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.Patients_Read)]
+		[Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadPatients)]
 		public async Task<ActionResult> Demographics(int? id)
 		{
 			ActionResult actionResult = null;
@@ -260,7 +260,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 		//POST - /Patients/Edit
 		[HttpPost]
 		[ValidateAntiForgeryToken]
-		[CaldeRa.Talmevik.Registry.Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.Patients_Create)]
+		[CaldeRa.Talmevik.Registry.Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WritePatients)]
 		public async Task<ActionResult> Edit(PatientEditViewModel model)
 		{
 			ActionResult returnResult = null;
@@ -304,7 +304,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 		//POST - /Patients/Delete
 		[HttpPost]
 		[ValidateAntiForgeryToken]
-		[Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.Patients_Delete)]
+		[Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.DeletePatients)]
 		public async Task<ActionResult> Delete(int deleteId)
 		{
 			ActionResult actionResult = null;
@@ -394,7 +394,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
 		//GET - /Patients/Search
 		[HttpGet]
-		[Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.Patients_Read)]
+		[Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadPatients)]
 		public ActionResult Search(string search, int page = 1, int pageSize = 8)
 		{
 			ActionResult actionResult = null;

@@ -51,7 +51,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="pageSize">The amount of items per page, which defaults to 10.</param>
         /// <param name="search">A string with which to filter the search results, defaults to no filter.</param>
         /// <returns>An HTML view of the resulting actions generated.</returns>
-        [RequiresPermission(RegistryPermissions.PharmaciesRead)]
+        [RequiresPermission(RegistryPermissions.ReadPharmacies)]
         public ActionResult Index(int page = 1, int pageSize = 10, string search = "")
         {
             PharmacyListViewModel viewModel = new PharmacyListViewModel();
@@ -86,7 +86,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <summary>
         /// Generates an action so that an HTML view can be created to allow a user to add a new pharmacy.
         /// </summary>
-        [RequiresPermission(RegistryPermissions.PharmaciesWrite)]
+        [RequiresPermission(RegistryPermissions.WritePharmacies)]
         public ActionResult Create()
         {
             // New pharmacies start out active in the form.
@@ -111,7 +111,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <returns>An HTML view of the resulting actions generated.</returns>
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissions.PharmaciesWrite)]
+        [RequiresPermission(RegistryPermissions.WritePharmacies)]
         public async Task<ActionResult> Create(PharmacyCreateViewModel model)
         {
             ActionResult returnResult = null;
@@ -171,7 +171,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// </summary>
         /// <param name="id">The identity value of the pharmacy being updated.</param>
         /// <returns>An HTML view of the resulting actions generated.</returns>
-        [RequiresPermission(RegistryPermissions.PharmaciesWrite)]
+        [RequiresPermission(RegistryPermissions.WritePharmacies)]
         public async Task<ActionResult> Edit(int? id)
         {
             ActionResult returnResult;
@@ -228,7 +228,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <returns>An HTML view of the resulting actions generated.</returns>
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissions.PharmaciesWrite)]
+        [RequiresPermission(RegistryPermissions.WritePharmacies)]
         public async Task<ActionResult> Edit(PharmacyEditViewModel model)
         {
             ActionResult returnResult = null;
@@ -295,7 +295,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <returns>An HTML view of the resulting actions generated.</returns>
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissions.PharmaciesDelete)]
+        [RequiresPermission(RegistryPermissions.DeletePharmacies)]
         public async Task<ActionResult> Delete(int deleteId, string search)
         {
             // IDs below 1 are rejected without reading the database, while Edit and Details reject
@@ -370,7 +370,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// pharmacy.
         /// </summary>
         /// <param name="id">A nullable int whose key, if not null, is the ID value of the pharmacy being read.</param>
-        [RequiresPermission(RegistryPermissions.PharmaciesRead)]
+        [RequiresPermission(RegistryPermissions.ReadPharmacies)]
         public async Task<ActionResult> Details(int? id)
         {
             if (!id.HasValue || id < 0)
@@ -414,7 +414,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// </summary>
         /// <param name="model">The Dea object from the model.</param>
         /// <returns>If both checks out, returns a success message. Else, a failure message.</returns>
-        [RequiresPermission(RegistryPermissions.PharmaciesWrite)]
+        [RequiresPermission(RegistryPermissions.WritePharmacies)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> SaveDea(DeaModalViewModel model)
@@ -486,7 +486,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="parentId">The ID of the pharmacy being updated.</param>
         /// <param name="deaId">The ID of the dea associated with the parent being deleted.</param>
         /// <returns>A message on success or failure of deleting the given DEA number.</returns>
-        [RequiresPermission(RegistryPermissions.PharmaciesWrite)]
+        [RequiresPermission(RegistryPermissions.WritePharmacies)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> DeleteDea(int parentId, int deaId)
@@ -514,7 +514,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="model">Of type PharmacyEditViewModel, contains a property for the PhoneNumber, which is used
         /// to create a PhoneNumber object.</param>
         /// <returns>Reroutes to the Edit action method.</returns>
-        [RequiresPermission(RegistryPermissions.PharmaciesWrite)]
+        [RequiresPermission(RegistryPermissions.WritePharmacies)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> SavePhoneNumber(PharmacyEditViewModel model)
@@ -565,7 +565,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="pharmacyId">This is the ID of the pharmacy that owns the phone number.</param>
         /// <param name="phoneId">This is the ID of the PhoneNumber being deleted.</param>
         /// <returns>A redirect to the pharmacy's Edit view.</returns>
-        [RequiresPermission(RegistryPermissions.PharmaciesWrite)]
+        [RequiresPermission(RegistryPermissions.WritePharmacies)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> DeletePhoneNumber(int pharmacyId, int phoneId)
@@ -592,7 +592,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// <param name="search">Optional search criteria</param>
         /// <param name="page">The page to start at (generally one).</param>
         /// <param name="pageSize">The page size (generally will be 8).</param>
-        [RequiresPermission(RegistryPermissions.PharmaciesRead)]
+        [RequiresPermission(RegistryPermissions.ReadPharmacies)]
         [HttpGet]
         public ActionResult Search(string search, int page = 1, int pageSize = 8)
         {

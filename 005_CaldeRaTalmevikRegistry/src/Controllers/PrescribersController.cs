@@ -33,7 +33,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         {
         }
 
-        [RequiresPermission(RegistryPermissionValue.PrescriberRead)]
+        [RequiresPermission(RegistryPermissionValue.ReadPrescribers)]
         public async Task<ActionResult> Index(int page = 1, int pageSize = 10, string searchLast = "", string searchStation = "")
         {
             // The paging links carry the search terms as extra query parameters so that filters
@@ -68,7 +68,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return View(model);
         }
 
-        [RequiresPermission(RegistryPermissionValue.PrescriberCreate)]
+        [RequiresPermission(RegistryPermissionValue.WritePrescribers)]
         public ActionResult Create()
         {
             var model = new PrescriberCreateViewModel
@@ -85,7 +85,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.PrescriberCreate)]
+        [RequiresPermission(RegistryPermissionValue.WritePrescribers)]
         public async Task<ActionResult> Create(PrescriberCreateViewModel model)
         {
             ActionResult returnResult = null;
@@ -139,7 +139,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return returnResult;
         }
 
-        [RequiresPermission(RegistryPermissionValue.PrescriberCreate)]
+        [RequiresPermission(RegistryPermissionValue.WritePrescribers)]
         public async Task<ActionResult> Edit(int? id)
         {
             ActionResult returnResult = null;
@@ -174,7 +174,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.PrescriberCreate)]
+        [RequiresPermission(RegistryPermissionValue.WritePrescribers)]
         public async Task<ActionResult> Edit(PrescriberEditViewModel model)
         {
             ActionResult returnResult;
@@ -226,7 +226,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.PrescriberDelete)]
+        [RequiresPermission(RegistryPermissionValue.DeletePrescribers)]
         public async Task<ActionResult> Delete(int deleteId, string search)
         {
             ActionResult returnResult;
@@ -294,7 +294,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return returnResult;
         }
 
-        [RequiresPermission(RegistryPermissionValue.PrescriberRead)]
+        [RequiresPermission(RegistryPermissionValue.ReadPrescribers)]
         public async Task<ActionResult> Details(int? id)
         {
             ActionResult returnResult = null;
@@ -329,7 +329,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         #region Phone Numbers
 
-        [RequiresPermission(RegistryPermissionValue.PrescriberCreate)]
+        [RequiresPermission(RegistryPermissionValue.WritePrescribers)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> SavePhoneNumber(PrescriberEditViewModel model)
@@ -374,7 +374,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return returnResult;
         }
 
-        [RequiresPermission(RegistryPermissionValue.PrescriberCreate)]
+        [RequiresPermission(RegistryPermissionValue.WritePrescribers)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> DeletePhoneNumber(int prescriberId, int phoneId)
@@ -399,7 +399,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         #region Email Addresses
 
-        [RequiresPermission(RegistryPermissionValue.PrescriberCreate)]
+        [RequiresPermission(RegistryPermissionValue.WritePrescribers)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> SaveEmailAddress(PrescriberEditViewModel model)
@@ -440,7 +440,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return returnResult;
         }
 
-        [RequiresPermission(RegistryPermissionValue.PrescriberCreate)]
+        [RequiresPermission(RegistryPermissionValue.WritePrescribers)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> DeleteEmailAddress(int prescriberId, int emailId)
@@ -465,7 +465,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         #region Dea
 
-        [RequiresPermission(RegistryPermissionValue.PrescriberCreate)]
+        [RequiresPermission(RegistryPermissionValue.WritePrescribers)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> SaveDea(DeaModalViewModel model)
@@ -530,7 +530,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return Json(returnResult, JsonRequestBehavior.AllowGet);
         }
 
-        [RequiresPermission(RegistryPermissionValue.PrescriberCreate)]
+        [RequiresPermission(RegistryPermissionValue.WritePrescribers)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> DeleteDea(int prescriberId, int deaId)
@@ -555,7 +555,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         #region Facilities
 
-        [RequiresPermission(RegistryPermissionValue.PrescriberCreate)]
+        [RequiresPermission(RegistryPermissionValue.WritePrescribers)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> AddFacility(int prescriberId, int facilityId)
@@ -622,7 +622,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return returnResult;
         }
 
-        [RequiresPermission(RegistryPermissionValue.PrescriberCreate)]
+        [RequiresPermission(RegistryPermissionValue.WritePrescribers)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> RemoveFacility(int prescriberId, int facilityId)
@@ -658,7 +658,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return returnResult;
         }
 
-        [RequiresPermission(RegistryPermissionValue.PrescriberCreate)]
+        [RequiresPermission(RegistryPermissionValue.WritePrescribers)]
         [HttpPost]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> EditFacility(int prescriberId, int facilityId, bool facActive)
@@ -739,7 +739,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         #endregion
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.PrescriberRead)]
+        [RequiresPermission(RegistryPermissionValue.ReadPrescribers)]
         public async Task<ActionResult> Search(string search, int page = 1, int pageSize = 8)
         {
             var model = new PrescriberSelectViewModel {Search = search};
@@ -764,7 +764,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.PrescriberRead)]
+        [RequiresPermission(RegistryPermissionValue.ReadPrescribers)]
         public async Task<ActionResult> SearchDea(string search, int page = 1, int pageSize = 8)
         {
             var model = new DeaSelectViewModel { Search = search };
@@ -791,7 +791,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.PrescriberRead)]
+        [RequiresPermission(RegistryPermissionValue.ReadPrescribers)]
         public async Task<ActionResult> Get(int id, int facilityId = -1, int deaId = -1)
         {
             var returnResult = new ItemResult<PrescriberTabViewModel>();
@@ -810,7 +810,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.PrescriberRead)]
+        [RequiresPermission(RegistryPermissionValue.ReadPrescribers)]
         public async Task<ActionResult> GetByDea(string dea, int facilityId = -1, int deaId = -1)
         {
             var returnResult = new ItemResult<PrescriberTabViewModel>();

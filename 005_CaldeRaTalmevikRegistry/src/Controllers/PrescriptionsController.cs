@@ -24,7 +24,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         public PrescriptionsController(IRepository repo) : base(repo) { }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ViewPatientPrescription)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadPrescriptions)]
         public async Task<ActionResult> Index(int patientId, int page = 1, int pageSize = 15)
         {
             var model = new PrescriptionListViewModel();
@@ -75,7 +75,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.AddPatientPrescription)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WritePrescriptions)]
         public ActionResult Create(int patientId)
         {
             var model = new PrescriptionCreateViewModel();
@@ -106,7 +106,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpPost, ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.AddPatientPrescription)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WritePrescriptions)]
         public async Task<ActionResult> Create(PrescriptionCreateViewModel model)
         {
             ActionResult result = null;
@@ -151,7 +151,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ViewPatientPrescription)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadPrescriptions)]
         public async Task<ActionResult> Details(int id)
         {
             var model = new PrescriptionDetailsViewModel();
@@ -195,7 +195,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.AddPatientPrescription)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WritePrescriptions)]
         public async Task<ActionResult> Edit(int id)
         {
             var model = new PrescriptionEditViewModel();
@@ -231,7 +231,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpPost, ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.AddPatientPrescription)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WritePrescriptions)]
         public async Task<ActionResult> Edit(PrescriptionCreateViewModel model)
         {
             ActionResult result = null;
@@ -269,7 +269,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpPost, ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.DeletePatientPrescription)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.DeletePrescriptions)]
         public async Task<ActionResult> Delete(int deleteId)
         {
             ActionResult result = null;

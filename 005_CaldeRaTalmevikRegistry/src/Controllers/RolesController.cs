@@ -39,7 +39,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         #region Actions
 
 
-        [RequiresPermission(RegistryPermissionValue.View)]
+        [RequiresPermission(RegistryPermissionValue.ReadRoles)]
         public ActionResult Index(int page = 1, int pageSize = 10)
         {
             var viewModel = new RolesListViewModel();
@@ -61,7 +61,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return View(viewModel);
         }
 
-        [RequiresPermission(RegistryPermissionValue.Edit)]
+        [RequiresPermission(RegistryPermissionValue.WriteRoles)]
         public ActionResult Create()
         {
             var viewModel = new CreateRoleViewModel();
@@ -75,7 +75,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.Edit)]
+        [RequiresPermission(RegistryPermissionValue.WriteRoles)]
         public async Task<ActionResult> Create(CreateRoleViewModel viewModel)
         {
             ActionResult returnResult = null;
@@ -84,6 +84,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             {
                 var role = viewModel.Role.ToRole();
                 role.Permissions = viewModel.PermissionsMap.ToPermissions();
+                role.IsFacilityRole = viewModel.Role.IsFacilityRole;
 
                 if (role.Permissions.Count < 1)
                 {
@@ -139,7 +140,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return returnResult;
         }
 
-        [RequiresPermission(RegistryPermissionValue.Edit)]
+        [RequiresPermission(RegistryPermissionValue.WriteRoles)]
         public async Task<ActionResult> Edit(int? id)
         {
             ActionResult result = null;
@@ -177,7 +178,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.Edit)]
+        [RequiresPermission(RegistryPermissionValue.WriteRoles)]
         public async Task<ActionResult> Edit(EditRoleViewModel roleViewModel)
         {
             ActionResult returnResult = null;
@@ -273,7 +274,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpPost]
-        [RequiresPermission(RegistryPermissionValue.Delete)]
+        [RequiresPermission(RegistryPermissionValue.DeleteRoles)]
         public async Task<ActionResult> Delete(int deleteId)
         {
             ActionResult returnResult = null;

@@ -30,7 +30,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         public SpecialConditionsController(IRepository repo) : base(repo) { }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.AddPatient)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WriteSpecialConditions)]
         public async Task<ActionResult> Add(int patientId)
         {
             var model = new SpecialConditionAddViewModel();
@@ -59,7 +59,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpPost]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.AddPatient)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WriteSpecialConditions)]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> Add(SpecialConditionAddViewModel model)
         {
@@ -112,7 +112,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.DeletePatient)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.DeleteSpecialConditions)]
         public async Task<ActionResult> Delete(int deleteId)
         {
             ActionResult result = null;
@@ -157,7 +157,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.AddPatient)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WriteSpecialConditions)]
         public async Task<ActionResult> Edit(int id)
         {
             var model = new SpecialConditionEditViewModel();
@@ -189,7 +189,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpPost]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.AddPatient)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.WriteSpecialConditions)]
         [ValidateAntiForgeryToken]
         public async Task<ActionResult> Edit(SpecialConditionEditViewModel model)
         {
@@ -235,7 +235,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissions.RegistryPermissionValue.ViewPatient)]
+        [RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadSpecialConditions)]
         public async Task<ActionResult> Index(int patientId, int page = 1, int pageSize = 15)
         {
             var model = new SpecialConditionsListViewModel();

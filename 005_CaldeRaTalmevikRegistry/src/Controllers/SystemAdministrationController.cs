@@ -48,7 +48,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
                     var phoneNumber = sysAdminModel[i].PhoneNumber != null ? sysAdminModel[i].PhoneNumber.Number : string.Empty;
                     model.SystemAdminsPersonnelList.Add(new PersonnelCardViewModel
                     {
-                        Title = PersonnelCardTitleValue.SystemAdministrator,
+                        Title = PersonnelCardTitleValue.SystemAdmin,
                         UserId = sysAdminModel[i].Id, //pass the userid back to edit user text
                         Name = sysAdminModel[i].RegistryUserName.First + " " + sysAdminModel[i].RegistryUserName.Last,
                         Email = sysAdminModel[i].EmailAddress,
@@ -78,7 +78,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
             var model = new EditUserViewModel(result.Item);
             model.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Home", Url = string.Format("{0}{1}/{2}", BaseUrl, "Home", "Index") });
-            model.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Administration", Url = string.Format("{0}{1}/{2}", BaseUrl, "Administration", "Index") });
+            model.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Administration", Url = string.Format("{0}{1}/{2}", BaseUrl, "SystemAdministration", "Index") });
             model.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Facility Administration", Url = string.Format("{0}{1}/{2}", BaseUrl, "SystemAdministration", "Index") });
             model.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Facility Users", Url = string.Format("{0}{1}/{2}/{3}?facilityId={4}", BaseUrl, "SystemAdministration", "FacilityUsers", id, facilityId) });
             model.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Edit Facility User", Url = string.Empty });
@@ -104,12 +104,12 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         //get page on Load
-        public ActionResult FacilityUsers(int facilityId, int page = 1, int pageSize = 10, UserSortOptions sort = UserSortOptions.Name, ListSortDirection sortDir = ListSortDirection.Ascending, bool includeInactive = false)
+        public ActionResult FacilityUsers(int facilityId, int page = 1, int pageSize = 10, UserSortOptions sort = UserSortOptions.Username, ListSortDirection sortDir = ListSortDirection.Ascending, bool includeInactive = false)
         {
             var model = new UsersListViewModel();
             model.IncludeInactive = includeInactive;
             model.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Home", Url = string.Format("{0}{1}/{2}", BaseUrl, "Home", "Index") });
-            model.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Administration", Url = string.Format("{0}{1}/{2}", BaseUrl, "Administration", "Index") });
+            model.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Administration", Url = string.Format("{0}{1}/{2}", BaseUrl, "SystemAdministration", "Index") });
             model.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Facility Administration", Url = string.Format("{0}{1}/{2}", BaseUrl, "SystemAdministration", "Index") });
             model.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Facility Users", Url = string.Empty });
             model.PrepSort(sort, sortDir);
@@ -131,12 +131,12 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return View(model);
         }
 
-        [RequiresPermission(RegistryPermissionValue.CreateFacilityRoles)]
+        [RequiresPermission(RegistryPermissionValue.WriteRoles)]
         public ActionResult FacilityUsersRoles(bool? isFacilityRole, int page = 1, int pageSize = 10)
         {
             var model = new RolesListViewModel();
             model.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Home", Url = string.Format("{0}{1}/{2}", BaseUrl, "Home", "Index") });
-            model.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Administration", Url = string.Format("{0}{1}/{2}", BaseUrl, "Administration", "Index") });
+            model.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Administration", Url = string.Format("{0}{1}/{2}", BaseUrl, "SystemAdministration", "Index") });
             model.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Facility Administration", Url = string.Format("{0}{1}/{2}", BaseUrl, "SystemAdministration", "Index") });
             model.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Facility Users Roles", Url = string.Empty });
 
@@ -211,7 +211,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
                     var phoneNumber = facilitiesAdminsModel[i].RegistryUser.PhoneNumber != null ? facilitiesAdminsModel[i].RegistryUser.PhoneNumber.Number : "Unknown Phone Number";
                     model.FacilityManagersPersonnelList.Add(new PersonnelCardViewModel
                     {
-                        Title = PersonnelCardTitleValue.FacilityManager,
+                        Title = PersonnelCardTitleValue.FacilityAdmin,
                         UserId = facilitiesAdminsModel[i].RegistryUser.Id,
                         Name = facilitiesAdminsModel[i].RegistryUser.RegistryUserName.First + " " + facilitiesAdminsModel[i].RegistryUser.RegistryUserName.Last,
                         Email = facilitiesAdminsModel[i].RegistryUser.EmailAddress,
@@ -229,7 +229,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
                     var phoneNumber = addToFacilitiesAdmin.Item.RegistryUser.PhoneNumber != null ? addToFacilitiesAdmin.Item.RegistryUser.PhoneNumber.Number : "";
                     model.FacilityManagersPersonnelList.Add(new PersonnelCardViewModel
                     {
-                        Title = PersonnelCardTitleValue.FacilityManager,
+                        Title = PersonnelCardTitleValue.FacilityAdmin,
                         UserId = addToFacilitiesAdmin.Item.RegistryUser.Id,
                         Name = addToFacilitiesAdmin.Item.RegistryUser.UserName,
                         City = addToFacilitiesAdmin.Item.Facility.Address.City,

@@ -25,7 +25,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         public TestResultsController(IRepository repo) : base(repo) { }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.ReadPatientInformation)]
+        [RequiresPermission(RegistryPermissionValue.ReadTestResults)]
         public async Task<ActionResult> Index(int patientId, int page = 1, int pageSize = 15)
         {
             var model = new TestResultListViewModel();
@@ -76,7 +76,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.ReadPatientInformation)]
+        [RequiresPermission(RegistryPermissionValue.ReadTestResults)]
         public async Task<ActionResult> IndexByDate(int patientId, string startDate = "", string endDate = "")
         {
             var model = new TestResultListViewModel();
@@ -148,7 +148,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.AddModifyPatientInformation)]
+        [RequiresPermission(RegistryPermissionValue.WriteTestResults)]
         public ActionResult Create(int patientId)
         {
             var model = new TestResultCreateViewModel();
@@ -182,7 +182,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.AddModifyPatientInformation)]
+        [RequiresPermission(RegistryPermissionValue.WriteTestResults)]
         public async Task<ActionResult> Create(TestResultCreateViewModel model)
         {
             // Set on both paths below; the method has a single return.
@@ -225,7 +225,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.AddModifyPatientInformation)]
+        [RequiresPermission(RegistryPermissionValue.WriteTestResults)]
         public async Task<ActionResult> Edit(int id)
         {
             // Stays empty if the id is invalid or the read fails, so Patient is null and the view
@@ -269,7 +269,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.AddModifyPatientInformation)]
+        [RequiresPermission(RegistryPermissionValue.WriteTestResults)]
         public async Task<ActionResult> Edit(TestResultCreateViewModel model)
         {
             ActionResult action = null;
@@ -305,7 +305,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.DeleteObjectsFromARegistry)]
+        [RequiresPermission(RegistryPermissionValue.DeleteTestResults)]
         public async Task<ActionResult> Delete(int deleteId)
         {
             ActionResult action = null;

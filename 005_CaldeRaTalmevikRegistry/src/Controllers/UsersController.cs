@@ -58,7 +58,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         #endregion
 
 
-        [RequiresPermission(RegistryPermissionValue.UsersView)]
+        [RequiresPermission(RegistryPermissionValue.ReadUsers)]
         /// <summary>
         /// GET /Users
         /// </summary>
@@ -66,7 +66,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         /// ActionResult
         /// </returns>
         public ActionResult Index(int page = 1, int pageSize = 10,
-            UserSortOptions sort = UserSortOptions.UserName, ListSortDirection sortDir = ListSortDirection.Ascending,
+            UserSortOptions sort = UserSortOptions.Username, ListSortDirection sortDir = ListSortDirection.Ascending,
             bool includeInactive = false)
         {
             var viewModel = new UsersListViewModel {IncludeInactive = includeInactive};
@@ -89,7 +89,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return View(viewModel);
         }
 
-        [RequiresPermission(RegistryPermissionValue.UsersEdit)]
+        [RequiresPermission(RegistryPermissionValue.WriteUsers)]
         /// <summary>
         /// Defines the <see cref="CreateUserViewModel"/> GET
         /// </summary>
@@ -109,7 +109,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.UsersEdit)]
+        [RequiresPermission(RegistryPermissionValue.WriteUsers)]
         /// <summary>
         /// Defines the <see cref="CreateUserViewModel"/> POST
         /// </summary>
@@ -152,7 +152,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
                         {
                             Success("User added successfully");
                             //security event
-                            var log = await Repository.SecurityEvents.Log((int)AystaSecurityEventsTypes.UserCreated, AystaSecurityEventsTypes.UserCreated.ToString(), "User Created", "User " + itemResult.Item.UserName + " Created", CurrentUser);
+                            var log = await Repository.SecurityEvents.Log((int)SecurityEventTypeValue.UserCreated, SecurityEventTypeValue.UserCreated.ToString(), "User Created", "User " + itemResult.Item.UserName + " Created", CurrentUser);
                             // The event is built by Log and then saved by Create. If saving the
                             // event fails, the user still exists and the redirect still happens,
                             // but the error banner is set alongside the success banner.
@@ -178,7 +178,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return returnResult;
         }
 
-        [RequiresPermission(RegistryPermissionValue.UsersEdit)]
+        [RequiresPermission(RegistryPermissionValue.WriteUsers)]
         /// <summary>
         /// GET /Users/Edit/{id}
         /// </summary>
@@ -221,7 +221,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        [RequiresPermission(RegistryPermissionValue.UsersEdit)]
+        [RequiresPermission(RegistryPermissionValue.WriteUsers)]
         /// <summary>
         /// Defines the <see cref="EditUserViewModel"/> POST
         /// </summary>
@@ -310,7 +310,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
                                 else
                                 {
                                     Success("The user has been updated successfully");
-                                    var log = await Repository.SecurityEvents.Log((int)AystaSecurityEventsTypes.UserEdited, AystaSecurityEventsTypes.UserEdited.ToString(), "User Edited", "User " + itemResult.Item.UserName + " Edited", CurrentUser);
+                                    var log = await Repository.SecurityEvents.Log((int)SecurityEventTypeValue.UserEdited, SecurityEventTypeValue.UserEdited.ToString(), "User Edited", "User " + itemResult.Item.UserName + " Edited", CurrentUser);
                                     // Unlike Create, the result of saving the event is not
                                     // checked, so a failed security event log leaves no banner.
                                     var logCreate = await Repository.SecurityEvents.Create(log.Item);
@@ -335,7 +335,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             return returnResult;
         }
 
-        [RequiresPermission(RegistryPermissionValue.UsersView)]
+        [RequiresPermission(RegistryPermissionValue.ReadUsers)]
         /// <summary>
         /// GET /Users/Details/{id}
         /// </summary>
@@ -372,14 +372,14 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.UsersView)]
+        [RequiresPermission(RegistryPermissionValue.ReadUsers)]
         public ActionResult SearchUsers(string search, int page = 1, int pageSize = 8)
         {
             return Search(search, page, pageSize);
         }
 
         [HttpGet]
-        [RequiresPermission(RegistryPermissionValue.UsersView)]
+        [RequiresPermission(RegistryPermissionValue.ReadUsers)]
         public async Task<ActionResult> SearchUserByRoleType(string search, string usersRoleType, int page = 1, int pageSize = 8)
         {
             // The usersRoleType argument is not passed on; this search always filters by the fixed
@@ -413,6 +413,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             // result carries, so the modal still renders its pager.
             viewModel.Paging.SetPagingData(pageSize, page, parents.TotalResults);
             viewModel.Paging.Controller = "Users";
+            viewModel.Paging.Action = "SearchUsers";
 
             returnResult = PartialView("AjaxSelectModalBody", viewModel);
 
@@ -436,6 +437,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             // The same paging rule as Search applies here: paging is set even on a failed read.
             viewModel.Paging.SetPagingData(pageSize, page, parents.TotalResults);
             viewModel.Paging.Controller = "Users";
+            viewModel.Paging.Action = "SearchUserByRoleType";
 
             returnResult = PartialView("AjaxSelectModalBody", viewModel);
 

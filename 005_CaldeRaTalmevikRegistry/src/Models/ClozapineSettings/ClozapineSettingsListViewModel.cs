@@ -24,7 +24,7 @@ namespace CaldeRa.Talmevik.Registry.Models.ClozapineSettings
         public override void InitializeBreadcrumbs(string baseUrl)
         {
             Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Home", Url = $"{baseUrl}{"Home"}/{"Index"}" });
-            Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Administration", Url = $"{baseUrl}{"Administration"}/{"Index"}" });
+            Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Administration", Url = $"{baseUrl}{"SystemAdministration"}/{"Index"}" });
             Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Settings", Url = string.Empty });
         }
 

@@ -139,7 +139,7 @@ namespace CaldeRa.Talmevik.Registry.Models.Common
             {
                 orOut.Message = "The\u00A0DEA\u00A0Number\u00A0must\u00A0be\u00A09\u00A0characters\u00A0long";
             }
-            else if ((Status == DeaVerificationStatusValue.Current || Status == DeaVerificationStatusValue.Expired)
+            else if ((Status == DeaVerificationStatusValue.VerifiedNationalDea || Status == DeaVerificationStatusValue.VerifiedVaDea)
                 && string.IsNullOrWhiteSpace(VerifiedOn))
             {
                 orOut.Message = "The verified on date is required when selecting verified";

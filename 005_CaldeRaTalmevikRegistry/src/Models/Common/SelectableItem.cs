@@ -1,13 +1,8 @@
 using CaldeRa.Talmevik.Data.Common.Prescribers;
 using CaldeRa.Talmevik.Data.Common.Deas;
 using CaldeRa.Talmevik.Data.Common.PhoneNumbers;
-using CaldeRa.Talmevik.Data.Common.Sites;
 using CaldeRa.Talmevik.Registry.Models;
 using System.Collections.Generic;
-using CaldeRa.Talmevik.Data.Common.StorageLocations;
-using CaldeRa.Talmevik.Data.Common.TreatmentFrequencies;
-using CaldeRa.Talmevik.Data.Common.PaymentPlans;
-using CaldeRa.Talmevik.Data.Common.PaymentProviders;
 
 namespace CaldeRa.Talmevik.Registry.Models.Common
 {

@@ -26,7 +26,7 @@ namespace CaldeRa.Talmevik.Registry.Models.DiagnosisCodes
         public override void InitializeBreadcrumbs(string baseUrl)
         {
             this.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Home", Url = string.Format("{0}{1}/{2}", baseUrl, "Home", "Index") });
-            this.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Administration", Url = string.Format("{0}{1}/{2}", baseUrl, "Administration", "Index") });
+            this.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Administration", Url = string.Format("{0}{1}/{2}", baseUrl, "SystemAdministration", "Index") });
             this.Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Diagnoses", Url = string.Format("{0}{1}/{2}", baseUrl, "DiagnosisCodes", "Index") });
         }
 

@@ -31,7 +31,7 @@ namespace CaldeRa.Talmevik.Registry.Models.DiagnosisCodes
                 this.Breadcrumbs.Add(new BreadcrumbItem
                 {
                     ItemName = "Administration",
-                    Url = string.Format("{0}{1}/{2}", baseUrl, "Administration", "Index")
+                    Url = string.Format("{0}{1}/{2}", baseUrl, "SystemAdministration", "Index")
                 });
                 this.Breadcrumbs.Add(new BreadcrumbItem
                 {

@@ -84,7 +84,7 @@ namespace CaldeRa.Talmevik.Registry.Models.Facilities
         /// </summary>
         public FacilityBaseViewModel(Facility fac)
         {
-            WorkingDea = new DeaModalViewModel() { ControllerName = "Facilities" };
+            WorkingDea = new DeaModalViewModel() { ControllerName = "Facilities", ParentId = fac.Id };
             Id = fac.Id;
             if (fac.Address != null)
             {
@@ -163,7 +163,7 @@ namespace CaldeRa.Talmevik.Registry.Models.Facilities
                 f.PhoneNumbers.Add(new PhoneNumber() { Number = MainPhoneNumber?.Trim(), PhoneNumberType = new PhoneNumberType() });
                 // The new number is stamped with the Main type, matching how the constructor reads
                 // index 0.
-                f.PhoneNumbers[0].PhoneNumberType.Value = PhoneNumberTypeValue.Main;
+                f.PhoneNumbers[0].PhoneNumberType.Value = PhoneNumberTypeValue.Office;
             }
             return f;
         }

@@ -29,7 +29,7 @@ namespace CaldeRa.Talmevik.Registry.Models.HL7Messages
             Breadcrumbs.Add(new BreadcrumbItem()
             {
                 ItemName = "Administration",
-                Url = $"{baseUrl}{"Administration"}/{"Index"}"
+                Url = $"{baseUrl}{"SystemAdministration"}/{"Index"}"
             });
             Breadcrumbs.Add(new BreadcrumbItem()
             {

@@ -48,7 +48,7 @@ namespace CaldeRa.Talmevik.Registry.Models.LogEntries
         public override void InitializeBreadcrumbs(string baseUrl)
         {
             Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Home", Url = string.Format("{0}{1}/{2}", baseUrl, "Home", "Index") });
-            Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Administration", Url = string.Format("{0}{1}/{2}", baseUrl, "Administration", "Index") });
+            Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Administration", Url = string.Format("{0}{1}/{2}", baseUrl, "SystemAdministration", "Index") });
             // This is the last crumb, so its empty Url leaves it unlinked as the current page.
             Breadcrumbs.Add(new BreadcrumbItem { ItemName = "System Logs", Url = string.Format("") });
         }

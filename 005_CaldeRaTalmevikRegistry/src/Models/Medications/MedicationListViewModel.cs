@@ -46,7 +46,7 @@ namespace CaldeRa.Talmevik.Registry.Models.Medications
         public override void InitializeBreadcrumbs(string baseUrl)
         {
             Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Home", Url = string.Format("{0}{1}/{2}", baseUrl, "Home", "Index") });
-            Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Administration", Url = string.Format("{0}{1}/{2}", baseUrl, "Administration", "Index") });
+            Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Administration", Url = string.Format("{0}{1}/{2}", baseUrl, "SystemAdministration", "Index") });
             Breadcrumbs.Add(new BreadcrumbItem { ItemName = "Medications", Url = string.Format("") });
         }
     }

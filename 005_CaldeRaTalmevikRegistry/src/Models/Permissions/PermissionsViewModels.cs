@@ -21,239 +21,239 @@ namespace CaldeRa.Talmevik.Registry.Models.Permissions
         /// </summary>
         public bool ReadRoles
         {
-            get { return GetRoleValue(RegistryPermissionValue.Roles_Read); }
-            set { SetRoleValue(RegistryPermissionValue.Roles_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadRoles); }
+            set { SetRoleValue(RegistryPermissionValue.ReadRoles, value); }
         }
         public bool WriteRoles
         {
-            get { return GetRoleValue(RegistryPermissionValue.Roles_Write); }
-            set { SetRoleValue(RegistryPermissionValue.Roles_Write, value); }
+            get { return GetRoleValue(RegistryPermissionValue.WriteRoles); }
+            set { SetRoleValue(RegistryPermissionValue.WriteRoles, value); }
         }
         public bool DeleteRoles
         {
-            get { return GetRoleValue(RegistryPermissionValue.Roles_Delete); }
-            set { SetRoleValue(RegistryPermissionValue.Roles_Delete, value); }
+            get { return GetRoleValue(RegistryPermissionValue.DeleteRoles); }
+            set { SetRoleValue(RegistryPermissionValue.DeleteRoles, value); }
         }
         public bool ReadUsers
         {
-            get { return GetRoleValue(RegistryPermissionValue.Users_Read); }
-            set { SetRoleValue(RegistryPermissionValue.Users_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadUsers); }
+            set { SetRoleValue(RegistryPermissionValue.ReadUsers, value); }
         }
         public bool WriteUsers
         {
-            get { return GetRoleValue(RegistryPermissionValue.Users_Write); }
-            set { SetRoleValue(RegistryPermissionValue.Users_Write, value); }
+            get { return GetRoleValue(RegistryPermissionValue.WriteUsers); }
+            set { SetRoleValue(RegistryPermissionValue.WriteUsers, value); }
         }
         public bool ReadPatients
         {
-            get { return GetRoleValue(RegistryPermissionValue.Patients_Read); }
-            set { SetRoleValue(RegistryPermissionValue.Patients_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadPatients); }
+            set { SetRoleValue(RegistryPermissionValue.ReadPatients, value); }
         }
         public bool WritePatients
         {
-            get { return GetRoleValue(RegistryPermissionValue.Patients_Write); }
-            set { SetRoleValue(RegistryPermissionValue.Patients_Write, value); }
+            get { return GetRoleValue(RegistryPermissionValue.WritePatients); }
+            set { SetRoleValue(RegistryPermissionValue.WritePatients, value); }
         }
         public bool DeletePatients
         {
-            get { return GetRoleValue(RegistryPermissionValue.Patients_Delete); }
-            set { SetRoleValue(RegistryPermissionValue.Patients_Delete, value); }
+            get { return GetRoleValue(RegistryPermissionValue.DeletePatients); }
+            set { SetRoleValue(RegistryPermissionValue.DeletePatients, value); }
         }
         public bool ReadFacilities
         {
-            get { return GetRoleValue(RegistryPermissionValue.Facilities_Read); }
-            set { SetRoleValue(RegistryPermissionValue.Facilities_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadFacilities); }
+            set { SetRoleValue(RegistryPermissionValue.ReadFacilities, value); }
         }
         public bool WriteFacilities
         {
-            get { return GetRoleValue(RegistryPermissionValue.Facilities_Write); }
-            set { SetRoleValue(RegistryPermissionValue.Facilities_Write, value); }
+            get { return GetRoleValue(RegistryPermissionValue.WriteFacilities); }
+            set { SetRoleValue(RegistryPermissionValue.WriteFacilities, value); }
         }
         public bool DeleteFacilities
         {
-            get { return GetRoleValue(RegistryPermissionValue.Facilities_Delete); }
-            set { SetRoleValue(RegistryPermissionValue.Facilities_Delete, value); }
+            get { return GetRoleValue(RegistryPermissionValue.DeleteFacilities); }
+            set { SetRoleValue(RegistryPermissionValue.DeleteFacilities, value); }
         }
         public bool ReadPharmacies
         {
-            get { return GetRoleValue(RegistryPermissionValue.Pharmacies_Read); }
-            set { SetRoleValue(RegistryPermissionValue.Pharmacies_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadPharmacies); }
+            set { SetRoleValue(RegistryPermissionValue.ReadPharmacies, value); }
         }
         public bool WritePharmacies
         {
-            get { return GetRoleValue(RegistryPermissionValue.Pharmacies_Write); }
-            set { SetRoleValue(RegistryPermissionValue.Pharmacies_Write, value); }
+            get { return GetRoleValue(RegistryPermissionValue.WritePharmacies); }
+            set { SetRoleValue(RegistryPermissionValue.WritePharmacies, value); }
         }
         public bool DeletePharmacies
         {
-            get { return GetRoleValue(RegistryPermissionValue.Pharmacies_Delete); }
-            set { SetRoleValue(RegistryPermissionValue.Pharmacies_Delete, value); }
+            get { return GetRoleValue(RegistryPermissionValue.DeletePharmacies); }
+            set { SetRoleValue(RegistryPermissionValue.DeletePharmacies, value); }
         }
         public bool ReadMasterListItems
         {
-            get { return GetRoleValue(RegistryPermissionValue.MasterListItems_Read); }
-            set { SetRoleValue(RegistryPermissionValue.MasterListItems_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadMasterListItems); }
+            set { SetRoleValue(RegistryPermissionValue.ReadMasterListItems, value); }
         }
         public bool WriteMasterListItems
         {
-            get { return GetRoleValue(RegistryPermissionValue.MasterListItems_Write); }
-            set { SetRoleValue(RegistryPermissionValue.MasterListItems_Write, value); }
+            get { return GetRoleValue(RegistryPermissionValue.WriteMasterListItems); }
+            set { SetRoleValue(RegistryPermissionValue.WriteMasterListItems, value); }
         }
         public bool DeleteMasterListItems
         {
-            get { return GetRoleValue(RegistryPermissionValue.MasterListItems_Delete); }
-            set { SetRoleValue(RegistryPermissionValue.MasterListItems_Delete, value); }
+            get { return GetRoleValue(RegistryPermissionValue.DeleteMasterListItems); }
+            set { SetRoleValue(RegistryPermissionValue.DeleteMasterListItems, value); }
         }
         public bool ReadPrescribers
         {
-            get { return GetRoleValue(RegistryPermissionValue.Prescribers_Read); }
-            set { SetRoleValue(RegistryPermissionValue.Prescribers_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadPrescribers); }
+            set { SetRoleValue(RegistryPermissionValue.ReadPrescribers, value); }
         }
         public bool WritePrescribers
         {
-            get { return GetRoleValue(RegistryPermissionValue.Prescribers_Write); }
-            set { SetRoleValue(RegistryPermissionValue.Prescribers_Write, value); }
+            get { return GetRoleValue(RegistryPermissionValue.WritePrescribers); }
+            set { SetRoleValue(RegistryPermissionValue.WritePrescribers, value); }
         }
         public bool DeletePrescribers
         {
-            get { return GetRoleValue(RegistryPermissionValue.Prescribers_Delete); }
-            set { SetRoleValue(RegistryPermissionValue.Prescribers_Delete, value); }
+            get { return GetRoleValue(RegistryPermissionValue.DeletePrescribers); }
+            set { SetRoleValue(RegistryPermissionValue.DeletePrescribers, value); }
         }
         public bool ReadPrescriptions
         {
-            get { return GetRoleValue(RegistryPermissionValue.Prescriptions_Read); }
-            set { SetRoleValue(RegistryPermissionValue.Prescriptions_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadPrescriptions); }
+            set { SetRoleValue(RegistryPermissionValue.ReadPrescriptions, value); }
         }
         public bool WritePrescriptions
         {
-            get { return GetRoleValue(RegistryPermissionValue.Prescriptions_Write); }
-            set { SetRoleValue(RegistryPermissionValue.Prescriptions_Write, value); }
+            get { return GetRoleValue(RegistryPermissionValue.WritePrescriptions); }
+            set { SetRoleValue(RegistryPermissionValue.WritePrescriptions, value); }
         }
         public bool DeletePrescriptions
         {
-            get { return GetRoleValue(RegistryPermissionValue.Prescriptions_Delete); }
-            set { SetRoleValue(RegistryPermissionValue.Prescriptions_Delete, value); }
+            get { return GetRoleValue(RegistryPermissionValue.DeletePrescriptions); }
+            set { SetRoleValue(RegistryPermissionValue.DeletePrescriptions, value); }
         }
         public bool ReadTestResults
         {
-            get { return GetRoleValue(RegistryPermissionValue.TestResults_Read); }
-            set { SetRoleValue(RegistryPermissionValue.TestResults_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadTestResults); }
+            set { SetRoleValue(RegistryPermissionValue.ReadTestResults, value); }
         }
         public bool WriteTestResults
         {
-            get { return GetRoleValue(RegistryPermissionValue.TestResults_Write); }
-            set { SetRoleValue(RegistryPermissionValue.TestResults_Write, value); }
+            get { return GetRoleValue(RegistryPermissionValue.WriteTestResults); }
+            set { SetRoleValue(RegistryPermissionValue.WriteTestResults, value); }
         }
         public bool DeleteTestResults
         {
-            get { return GetRoleValue(RegistryPermissionValue.TestResults_Delete); }
-            set { SetRoleValue(RegistryPermissionValue.TestResults_Delete, value); }
+            get { return GetRoleValue(RegistryPermissionValue.DeleteTestResults); }
+            set { SetRoleValue(RegistryPermissionValue.DeleteTestResults, value); }
         }
         public bool ReadSpecialConditions
         {
-            get { return GetRoleValue(RegistryPermissionValue.SpecialConditions_Read); }
-            set { SetRoleValue(RegistryPermissionValue.SpecialConditions_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadSpecialConditions); }
+            set { SetRoleValue(RegistryPermissionValue.ReadSpecialConditions, value); }
         }
         public bool WriteSpecialConditions
         {
-            get { return GetRoleValue(RegistryPermissionValue.SpecialConditions_Write); }
-            set { SetRoleValue(RegistryPermissionValue.SpecialConditions_Write, value); }
+            get { return GetRoleValue(RegistryPermissionValue.WriteSpecialConditions); }
+            set { SetRoleValue(RegistryPermissionValue.WriteSpecialConditions, value); }
         }
         public bool DeleteSpecialConditions
         {
-            get { return GetRoleValue(RegistryPermissionValue.SpecialConditions_Delete); }
-            set { SetRoleValue(RegistryPermissionValue.SpecialConditions_Delete, value); }
+            get { return GetRoleValue(RegistryPermissionValue.DeleteSpecialConditions); }
+            set { SetRoleValue(RegistryPermissionValue.DeleteSpecialConditions, value); }
         }
         public bool ReadApplications
         {
-            get { return GetRoleValue(RegistryPermissionValue.Applications_Read); }
-            set { SetRoleValue(RegistryPermissionValue.Applications_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadApplications); }
+            set { SetRoleValue(RegistryPermissionValue.ReadApplications, value); }
         }
         public bool WriteApplications
         {
-            get { return GetRoleValue(RegistryPermissionValue.Applications_Write); }
-            set { SetRoleValue(RegistryPermissionValue.Applications_Write, value); }
+            get { return GetRoleValue(RegistryPermissionValue.WriteApplications); }
+            set { SetRoleValue(RegistryPermissionValue.WriteApplications, value); }
         }
         public bool DeleteApplications
         {
-            get { return GetRoleValue(RegistryPermissionValue.Applications_Delete); }
-            set { SetRoleValue(RegistryPermissionValue.Applications_Delete, value); }
+            get { return GetRoleValue(RegistryPermissionValue.DeleteApplications); }
+            set { SetRoleValue(RegistryPermissionValue.DeleteApplications, value); }
         }
         public bool ReadClozapineTreatments
         {
-            get { return GetRoleValue(RegistryPermissionValue.ClozapineTreatments_Read); }
-            set { SetRoleValue(RegistryPermissionValue.ClozapineTreatments_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadClozapineTreatments); }
+            set { SetRoleValue(RegistryPermissionValue.ReadClozapineTreatments, value); }
         }
         public bool WriteClozapineTreatments
         {
-            get { return GetRoleValue(RegistryPermissionValue.ClozapineTreatments_Write); }
-            set { SetRoleValue(RegistryPermissionValue.ClozapineTreatments_Write, value); }
+            get { return GetRoleValue(RegistryPermissionValue.WriteClozapineTreatments); }
+            set { SetRoleValue(RegistryPermissionValue.WriteClozapineTreatments, value); }
         }
         public bool DeleteClozapineTreatments
         {
-            get { return GetRoleValue(RegistryPermissionValue.ClozapineTreatments_Delete); }
-            set { SetRoleValue(RegistryPermissionValue.ClozapineTreatments_Delete, value); }
+            get { return GetRoleValue(RegistryPermissionValue.DeleteClozapineTreatments); }
+            set { SetRoleValue(RegistryPermissionValue.DeleteClozapineTreatments, value); }
         }
         public bool ReadReviews
         {
-            get { return GetRoleValue(RegistryPermissionValue.Reviews_Read); }
-            set { SetRoleValue(RegistryPermissionValue.Reviews_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadReviews); }
+            set { SetRoleValue(RegistryPermissionValue.ReadReviews, value); }
         }
         public bool WriteReviews
         {
-            get { return GetRoleValue(RegistryPermissionValue.Reviews_Write); }
-            set { SetRoleValue(RegistryPermissionValue.Reviews_Write, value); }
+            get { return GetRoleValue(RegistryPermissionValue.WriteReviews); }
+            set { SetRoleValue(RegistryPermissionValue.WriteReviews, value); }
         }
         public bool DeleteReviews
         {
-            get { return GetRoleValue(RegistryPermissionValue.Reviews_Delete); }
-            set { SetRoleValue(RegistryPermissionValue.Reviews_Delete, value); }
+            get { return GetRoleValue(RegistryPermissionValue.DeleteReviews); }
+            set { SetRoleValue(RegistryPermissionValue.DeleteReviews, value); }
         }
 
         public bool ReadContacts
         {
-            get { return GetRoleValue(RegistryPermissionValue.Contacts_Read); }
-            set { SetRoleValue(RegistryPermissionValue.Contacts_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadContacts); }
+            set { SetRoleValue(RegistryPermissionValue.ReadContacts, value); }
         }
         public bool WriteContacts
         {
-            get { return GetRoleValue(RegistryPermissionValue.Contacts_Write); }
-            set { SetRoleValue(RegistryPermissionValue.Contacts_Write, value); }
+            get { return GetRoleValue(RegistryPermissionValue.WriteContacts); }
+            set { SetRoleValue(RegistryPermissionValue.WriteContacts, value); }
         }
         public bool DeleteContacts
         {
-            get { return GetRoleValue(RegistryPermissionValue.Contacts_Delete); }
-            set { SetRoleValue(RegistryPermissionValue.Contacts_Delete, value); }
+            get { return GetRoleValue(RegistryPermissionValue.DeleteContacts); }
+            set { SetRoleValue(RegistryPermissionValue.DeleteContacts, value); }
         }
         public bool WriteSettings
         {
-            get { return GetRoleValue(RegistryPermissionValue.Settings_Write); }
-            set { SetRoleValue(RegistryPermissionValue.Settings_Write, value); }
+            get { return GetRoleValue(RegistryPermissionValue.WriteSettings); }
+            set { SetRoleValue(RegistryPermissionValue.WriteSettings, value); }
         }
         public bool ReadSettings
         {
-            get { return GetRoleValue(RegistryPermissionValue.Settings_Read); }
-            set { SetRoleValue(RegistryPermissionValue.Settings_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadSettings); }
+            set { SetRoleValue(RegistryPermissionValue.ReadSettings, value); }
         }
         public bool ReadSystemLogs
         {
-            get { return GetRoleValue(RegistryPermissionValue.SystemLogs_Read); }
-            set { SetRoleValue(RegistryPermissionValue.SystemLogs_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadSystemLogs); }
+            set { SetRoleValue(RegistryPermissionValue.ReadSystemLogs, value); }
         }
         public bool ReadOverrideCodes
         {
-            get { return GetRoleValue(RegistryPermissionValue.OverrideCodes_Read); }
-            set { SetRoleValue(RegistryPermissionValue.OverrideCodes_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadOverrideCodes); }
+            set { SetRoleValue(RegistryPermissionValue.ReadOverrideCodes, value); }
         }
         public bool ReadSecurityEvents
         {
-            get { return GetRoleValue(RegistryPermissionValue.SecurityEvents_Read); }
-            set { SetRoleValue(RegistryPermissionValue.SecurityEvents_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadSecurityEvents); }
+            set { SetRoleValue(RegistryPermissionValue.ReadSecurityEvents, value); }
         }
         public bool ReadHL7Messages
         {
-            get { return GetRoleValue(RegistryPermissionValue.HL7Messages_Read); }
-            set { SetRoleValue(RegistryPermissionValue.HL7Messages_Read, value); }
+            get { return GetRoleValue(RegistryPermissionValue.ReadHL7Messages); }
+            set { SetRoleValue(RegistryPermissionValue.ReadHL7Messages, value); }
         }
 
         /// <summary>
@@ -357,7 +357,7 @@ namespace CaldeRa.Talmevik.Registry.Models.Permissions
             // baseUrl is used as a prefix and must end with a slash, e.g. "/app/" gives
             // "/app/Home/Index".
             Breadcrumbs.Add(new BreadcrumbItem() { ItemName = "Home", Url = string.Format("{0}{1}/{2}", baseUrl, "Home", "Index") });
-            Breadcrumbs.Add(new BreadcrumbItem() { ItemName = "Administration", Url = string.Format("{0}{1}/{2}", baseUrl, "Administration", "Index") });
+            Breadcrumbs.Add(new BreadcrumbItem() { ItemName = "Administration", Url = string.Format("{0}{1}/{2}", baseUrl, "SystemAdministration", "Index") });
             Breadcrumbs.Add(new BreadcrumbItem() { ItemName = "Permissions", Url = "" });
         }
 

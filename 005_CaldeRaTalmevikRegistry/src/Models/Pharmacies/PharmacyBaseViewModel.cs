@@ -22,7 +22,7 @@ namespace CaldeRa.Talmevik.Registry.Models.Pharmacies
     {
         public PharmacyBaseViewModel()
         {
-            WorkingDea = new DeaModalViewModel();
+            WorkingDea = new DeaModalViewModel { ControllerName = "Pharmacies" };
             Deas = new List<DeaViewModel>();
             Contacts = new List<ContactSmallListItemViewModel>();
             PhoneNumbers = new List<PhoneNumberViewModel>();
@@ -52,7 +52,7 @@ namespace CaldeRa.Talmevik.Registry.Models.Pharmacies
             DbaName = pharmacy.DbaName;
             Address = new AddressViewModel(pharmacy.Address);
             Deas = new List<DeaViewModel>();
-            WorkingDea = new DeaModalViewModel();
+            WorkingDea = new DeaModalViewModel { ControllerName = "Pharmacies", ParentId = pharmacy.Id };
             Active = pharmacy.Active;
 
             // DateTime.MinValue means no inactive date was set, so InactiveDate stays null instead

@@ -88,6 +88,7 @@ namespace CaldeRa.Talmevik.Registry.Models.Prescribers
 
                 // Lets the DEA modal post back against this prescriber.
                 WorkingDea.ParentId = prescriber.Id;
+                WorkingDea.LastName = LastName;
 
             }
 

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using CaldeRa.Talmevik.Data.Common.ClozapineTreatments;
-using CaldeRa.Talmevik.Registry.Models.Geography;
 
 namespace CaldeRa.Talmevik.Registry.Models.Patients.ClozapineTreatments
 {

@@ -2,6 +2,7 @@ using CaldeRa.Talmevik.Data.Common.ClozapineTreatments;
 using System;
 using System.Web.Mvc;
 using CaldeRa.Talmevik.Data.Common.StopCodes;
+using CaldeRa.Talmevik.Data.Common.Prescribers;
 
 namespace CaldeRa.Talmevik.Registry.Models.Patients.ClozapineTreatments
 {
@@ -13,6 +14,10 @@ namespace CaldeRa.Talmevik.Registry.Models.Patients.ClozapineTreatments
         public SelectList TreatmentStati { get; set; }
         public SelectList MonitoringFrequencies { get; set; }
         public SelectList StopCodes { get; set; }
+        /// <summary>
+        /// The prescriber a new treatment is for (a treatment requires one); Update leaves the stored one.
+        /// </summary>
+        public int PrescriberId { get; set; }
 
         /// <summary>
         /// Sets breadcrumbs for the Clozapine Treatment controller area; cozapine treatment in the patient context
@@ -61,10 +66,9 @@ namespace CaldeRa.Talmevik.Registry.Models.Patients.ClozapineTreatments
                     Value = this.TreatmentStatus
                 },
                 StopDescription = this.StopDescription,
-                StopCode = new StopCode
-                {
-                    Id = this.StopCodeId
-                }
+                Prescriber = new Prescriber { Id = this.PrescriberId },
+                // No stop code (0) stays null: a new StopCode with Id 0 would be inserted as a blank row on create.
+                StopCode = this.StopCodeId > 0 ? new StopCode { Id = this.StopCodeId } : null
             };
 
             // A blank or unparseable stop date leaves StopDate at its default instead of throwing;

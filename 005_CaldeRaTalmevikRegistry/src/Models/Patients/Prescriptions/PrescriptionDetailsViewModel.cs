@@ -1,5 +1,4 @@
 using CaldeRa.Talmevik.Data.Common.Prescriptions;
-using CaldeRa.Talmevik.Registry.Models.Alerts;
 
 namespace CaldeRa.Talmevik.Registry.Models.Patients.Prescriptions
 {

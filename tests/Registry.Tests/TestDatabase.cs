@@ -1,0 +1,72 @@
+using System;
+using System.Configuration;
+using System.Data.SQLite;
+using System.IO;
+using CaldeRa.Clozapine.Data.Sql;
+
+namespace Registry.Tests
+{
+    /// <summary>
+    /// A new SQLite database for the test run: 003's schema and seed data (user 1 "admin" holding every
+    /// permission), plus a facility and a user "clerk" whose only role holds ReadPatients.
+    /// </summary>
+    public static class TestDatabase
+    {
+        public const int AdminId = 1;
+        public const int ClerkId = 2;
+        public const int FacilityId = 1;
+
+        private static readonly object Gate = new object();
+        private static bool created;
+
+        public static void EnsureCreated()
+        {
+            lock (Gate)
+            {
+                if (created)
+                {
+                    return;
+                }
+
+                var baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                AppDomain.CurrentDomain.SetData("DataDirectory", baseDirectory);
+
+                // Mono's System.Web reads configuration as a web application once it is loaded: give it
+                // an application root (the output folder, where App.config is also copied as Web.config).
+                AppDomain.CurrentDomain.SetData(".appPath", baseDirectory);
+                AppDomain.CurrentDomain.SetData(".appVPath", "/");
+                AppDomain.CurrentDomain.SetData(".appId", "RegistryTests");
+                File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RegistryTests.db"));
+                DatabaseInitializer.EnsureCreated();
+
+                var connectionString = ConfigurationManager.ConnectionStrings["TalmevikContext"].ConnectionString;
+                using (var connection = new SQLiteConnection(connectionString))
+                {
+                    connection.Open();
+                    var sql = @"
+INSERT INTO Facilities (Id, StationName, ShortName, StationNumber, Visn, Created, LastModified, CreatedBy_Id)
+VALUES (1, 'Springfield Medical Center', 'Springfield', 500, '01', datetime('now'), datetime('now'), 1);
+INSERT INTO RegistryUsers (Id, UserName, RegistryUserName_First, RegistryUserName_Last, Active, IsPrescriber, Created, LastModified, CreatedBy, LastModifiedBy, RegistryUserStatus_Id)
+VALUES (2, 'clerk', 'Test', 'Clerk', 1, 0, datetime('now'), datetime('now'), 'test', 'test', 3);
+INSERT INTO Roles (Id, RoleName, Description, IsFacilityRole, Created, LastModified, CreatedBy_Id)
+VALUES (2, 'Reader', 'Reads patients only', 0, datetime('now'), datetime('now'), 1);
+INSERT INTO RoleRegistryPermissions (Role_Id, RegistryPermission_Id) VALUES (2, 7);
+INSERT INTO RegistryUserRoles (RegistryUser_Id, Role_Id) VALUES (2, 2);";
+                    using (var command = new SQLiteCommand(sql, connection))
+                    {
+                        command.ExecuteNonQuery();
+                    }
+                }
+
+                // EF's first query reads the connection string and System.Transactions' settings and caches
+                // them: do it before the tests load System.Web, whose configuration reading then takes over.
+                using (var context = new TalmevikContext())
+                {
+                    context.Set<CaldeRa.Talmevik.Data.Common.RegistryUsers.RegistryUser>().Find(AdminId);
+                }
+
+                created = true;
+            }
+        }
+    }
+}
