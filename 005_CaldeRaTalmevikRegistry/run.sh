@@ -77,7 +77,9 @@ http {
 CONF
 
     echo "Starting fastcgi-mono-server4 on 127.0.0.1:$FASTCGI_PORT..."
-    nohup fastcgi-mono-server4 "/applications=/:$APP_ROOT" "/socket=tcp:127.0.0.1:$FASTCGI_PORT" \
+    # Each instance compiles its views into its own temporary folder.
+    mkdir -p "$RUN_DIR/tmp"
+    TMPDIR="$RUN_DIR/tmp" nohup fastcgi-mono-server4 "/applications=/:$APP_ROOT" "/socket=tcp:127.0.0.1:$FASTCGI_PORT" \
         > "$RUN_DIR/fastcgi.log" 2>&1 &
     echo $! > "$FASTCGI_PID"
 

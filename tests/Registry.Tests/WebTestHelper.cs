@@ -48,7 +48,8 @@ namespace Registry.Tests
             routeData.Values["action"] = action;
             var wrapper = new HttpContextWrapper(context);
             controller.ControllerContext = new ControllerContext(wrapper, routeData, controller);
-            controller.Url = new UrlHelper(new RequestContext(wrapper, routeData), new RouteCollection());
+            // No UrlHelper: an unhosted request has no application path, and BaseUrl then gives "/".
+            controller.Url = null;
             return controller;
         }
 

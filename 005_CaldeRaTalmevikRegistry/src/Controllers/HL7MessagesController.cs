@@ -35,6 +35,8 @@ namespace CaldeRa.Talmevik.Registry.Controllers
             string searchMessageType = "")
         {
             HL7MessagesListViewModel model = new HL7MessagesListViewModel();
+            model.SearchReceivedDate = searchReceivedDate;
+            model.SearchMessageType = searchMessageType;
 
             DateTime date;
             // If the date can't be parsed, date is left as DateTime.MinValue; the repository

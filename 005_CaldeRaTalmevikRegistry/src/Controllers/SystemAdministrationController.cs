@@ -123,8 +123,8 @@ namespace CaldeRa.Talmevik.Registry.Controllers
                 var users = result.List.Select(user => user.RegistryUser).ToList();
                 model.AddUsers(users);
                 model.Paging.SetPagingData(pageSize, page, result.TotalResults);
-                model.Paging.BaseUrl = BaseUrl + "Users/Index";
-                model.Paging.AdditionalParameters = string.Format("&sort={0}&sortDir={1}&includeInactive={2}", (int)sort, (int)sortDir, includeInactive);
+                model.Paging.BaseUrl = BaseUrl + "SystemAdministration/FacilityUsers";
+                model.Paging.AdditionalParameters = string.Format("&sort={0}&sortDir={1}&includeInactive={2}&facilityId={3}", (int)sort, (int)sortDir, includeInactive, facilityId);
             }
             model.PageTitle = "Facility Users";
             model.FacilityId = facilityId;

@@ -116,7 +116,7 @@ namespace CaldeRa.Talmevik.Registry.Models.Users
             };
             if (!string.IsNullOrWhiteSpace(PhoneNumber))
             {
-                user.PhoneNumber = new PhoneNumber { Number = PhoneNumber };
+                user.PhoneNumber = new PhoneNumber { Number = PhoneNumber, PhoneNumberType = new PhoneNumberType { Value = PhoneNumberTypeValue.Office } };
             }
             if (Roles != null)
             {

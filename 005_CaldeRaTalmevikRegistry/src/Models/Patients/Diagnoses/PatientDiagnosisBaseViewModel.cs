@@ -24,6 +24,7 @@ namespace CaldeRa.Talmevik.Registry.Models.Patients.Diagnoses
         public PatientDiagnosisBaseViewModel()
         {
             CodeLists = new Dictionary<CodeSetValue, SelectList>();
+            Patient = new PatientListItemViewModel();
         }
         /// <summary>
         /// Needs a patDx whose Patient is set, because Patient is wrapped without a null check.

@@ -77,9 +77,9 @@ namespace CaldeRa.Talmevik.Registry.Models.Patients.Prescriptions
 
         public PatientListItemViewModel Patient { get; set; }
 
-        public List<SelectListItem> OverrideCodes { get; set; }
+        public List<SelectListItem> OverrideCodes { get; set; } = new List<SelectListItem>();
 
-        public List<SelectListItem> PrescriberOverrideCodes { get; set; }
+        public List<SelectListItem> PrescriberOverrideCodes { get; set; } = new List<SelectListItem>();
 
         [Required]
         [Display(Name = "Date")]

@@ -25,6 +25,7 @@ namespace CaldeRa.Talmevik.Registry.Models.Patients.SpecialConditions
         public SpecialConditionBaseViewModel()
         {
             Conditions = new SelectList(SpecialConditionViewModel.Conditions);
+            Patient = new PatientListItemViewModel();
         }
 
         public override void InitializeBreadcrumbs(string baseUrl)
