@@ -221,8 +221,7 @@ namespace Registry.Tests
         /// <summary>The master-list rows the forms pick from (their own screens are tested elsewhere).</summary>
         private static int[] AddCodePrescriberAndMedication()
         {
-            var connectionString = ConfigurationManager.ConnectionStrings["TalmevikContext"].ConnectionString;
-            using (var connection = new SQLiteConnection(connectionString))
+            using (var connection = new SQLiteConnection(TestDatabase.ConnectionString))
             {
                 connection.Open();
                 Func<string, int> insert = sql =>

@@ -16,6 +16,11 @@ namespace Registry.Tests
         public const int ClerkId = 2;
         public const int FacilityId = 1;
 
+        /// <summary>
+        /// Read before System.Web takes over configuration reading, after which it may not be found.
+        /// </summary>
+        public static string ConnectionString { get; private set; }
+
         private static readonly object Gate = new object();
         private static bool created;
 
@@ -39,8 +44,8 @@ namespace Registry.Tests
                 File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RegistryTests.db"));
                 DatabaseInitializer.EnsureCreated();
 
-                var connectionString = ConfigurationManager.ConnectionStrings["TalmevikContext"].ConnectionString;
-                using (var connection = new SQLiteConnection(connectionString))
+                ConnectionString = ConfigurationManager.ConnectionStrings["TalmevikContext"].ConnectionString;
+                using (var connection = new SQLiteConnection(ConnectionString))
                 {
                     connection.Open();
                     var sql = @"
