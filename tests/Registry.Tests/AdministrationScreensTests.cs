@@ -1,21 +1,18 @@
-using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using System.Web.Security;
-using CaldeRa.Clozapine.Data;
 using CaldeRa.Talmevik.Data.Common.RegistryPermissions;
 using CaldeRa.Talmevik.Registry.Controllers;
 using CaldeRa.Talmevik.Registry.Filters;
 using CaldeRa.Talmevik.Registry.Models.ClozapineSettings;
 using CaldeRa.Talmevik.Registry.Models.DiagnosisCodes;
 using CaldeRa.Talmevik.Registry.Models.FacilityManagement;
-using CaldeRa.Talmevik.Registry.Models.Home;
 using CaldeRa.Talmevik.Registry.Models.Medications;
 using CaldeRa.Talmevik.Registry.Models.Roles;
 using CaldeRa.Talmevik.Registry.Models.Users;
 using Xunit;
+using static Registry.Tests.WebTestHelper;
 
 namespace Registry.Tests
 {
@@ -34,63 +31,63 @@ namespace Registry.Tests
         [Fact]
         public async Task Administrator_AddsReferenceData_ARoleAndAUserHoldingIt_AndAFacilityUser()
         {
-            var admin = SignIn(TestDatabase.AdminId);
+            var admin = SignIn(TestDatabase.AdminId, 0);
 
-            var meds = On(new MedicationsController(), admin, "Create");
+            var meds = Open(new MedicationsController(), admin, "Create");
             var created = await meds.Create(Bind<MedicationCreateViewModel>(meds,
                 "NdcPackageCode=0078-0126-05&ProprietaryName=Clozaril&LabelerName=Acme&Strength=100 mg&DosageForm=Tablet" +
                 "&PackageDescription=100 tablets in 1 bottle&StartMarketingDate=01/15/2020"));
             Assert.IsType<RedirectToRouteResult>(created);
-            var medList = Model<MedicationListViewModel>(On(new MedicationsController(), admin, "Index").Index(search: "0078-0126-05"));
+            var medList = Model<MedicationListViewModel>(Open(new MedicationsController(), admin, "Index").Index(search: "0078-0126-05"));
             Assert.Equal("Clozaril", Assert.Single(medList.Medications).ProprietaryName);
 
-            var codes = On(new DiagnosisCodesController(), admin, "Create");
+            var codes = Open(new DiagnosisCodesController(), admin, "Create");
             Assert.IsType<RedirectToRouteResult>(await codes.Create(Bind<DiagnosisCodeCreateViewModel>(codes,
                 "Code.CodeSetId=1&Code.Code=F20.9&Code.Description=Schizophrenia, unspecified")));
-            var codeList = Model<DiagnosisCodeListViewModel>(On(new DiagnosisCodesController(), admin, "Index").Index(1, 100));
+            var codeList = Model<DiagnosisCodeListViewModel>(Open(new DiagnosisCodesController(), admin, "Index").Index(1, 100));
             Assert.Contains(codeList.Codes, c => c.Code == "F20.9" && c.CodeSet == "Icd10");
 
-            var settings = On(new ClozapineSettingsController(), admin, "Edit");
+            var settings = Open(new ClozapineSettingsController(), admin, "Edit");
             Assert.IsType<RedirectToRouteResult>(await settings.Edit(Bind<ClozapineSettingsEditViewModel>(settings,
                 "Settings.Id=1&Settings.SettingValue=Down for maintenance on Sunday")));
-            var settingList = Model<ClozapineSettingsListViewModel>(await On(new ClozapineSettingsController(), admin, "Index").Index());
+            var settingList = Model<ClozapineSettingsListViewModel>(await Open(new ClozapineSettingsController(), admin, "Index").Index());
             Assert.Equal("Down for maintenance on Sunday", settingList.Settings.Single(s => s.Id == 1).SettingValue);
 
             // A role with two permissions, ticked as the role form posts them.
-            var roles = On(new RolesController(), admin, "Create");
+            var roles = Open(new RolesController(), admin, "Create");
             Assert.IsType<RedirectToRouteResult>(await roles.Create(Bind<CreateRoleViewModel>(roles,
                 "Role.RoleName=Settings Editor&Role.Description=Reads master lists, edits settings" +
                 "&PermissionsMap.ReadMasterListItems=true&PermissionsMap.WriteSettings=true&PermissionsMap.ReadUsers=false")));
-            var role = Model<RolesListViewModel>(On(new RolesController(), admin, "Index").Index(1, 100)).Roles.Single(r => r.RoleName == "Settings Editor");
+            var role = Model<RolesListViewModel>(Open(new RolesController(), admin, "Index").Index(1, 100)).Roles.Single(r => r.RoleName == "Settings Editor");
             Assert.Equal("ReadMasterListItems, WriteSettings", role.DisplayPermissions);
 
-            var users = On(new UsersController(), admin, "Create");
+            var users = Open(new UsersController(), admin, "Create");
             Assert.IsType<RedirectToRouteResult>(await users.Create(Bind<CreateUserViewModel>(users,
                 "User.UserName=seditor&User.FirstName=Sam&User.LastName=Editor&User.Active=true" +
                 "&User.Roles[0].Id=" + role.Id + "&User.Roles[0].Selected=true")));
-            var user = Model<UsersListViewModel>(On(new UsersController(), admin, "Index").Index(1, 100)).Users.Single(u => u.UserName == "seditor");
+            var user = Model<UsersListViewModel>(Open(new UsersController(), admin, "Index").Index(1, 100)).Users.Single(u => u.UserName == "seditor");
             Assert.Equal("Settings Editor", user.DisplayRoles);
 
             // The new user passes the checks of the role's two permissions and no other.
-            var editor = SignIn(user.Id);
+            var editor = SignIn(user.Id, 0);
             Assert.Null(Check(editor, RegistryPermissionValue.ReadMasterListItems));
             Assert.Null(Check(editor, RegistryPermissionValue.WriteSettings));
             Assert.IsType<RedirectToRouteResult>(Check(editor, RegistryPermissionValue.ReadUsers));
 
             // System administration makes the user an administrator of the facility, and so one of its users.
-            var sysAdmin = On(new SystemAdministrationController(), admin, "LoadFacilitiesAdmins");
+            var sysAdmin = Open(new SystemAdministrationController(), admin, "LoadFacilitiesAdmins");
             var partial = Assert.IsType<PartialViewResult>(await sysAdmin.LoadFacilitiesAdmins(TestDatabase.FacilityId, user.Id, 0));
             Assert.Equal("LoadFacilitiesAdmins", partial.ViewName);
             Assert.Contains(((SystemAdministrationViewModel)partial.Model).FacilityManagersPersonnelList, c => c.UserId == user.Id);
             Assert.StartsWith("The user seditor has successfully been added", (string)sysAdmin.TempData["Success"]);
-            var facilityUsers = Model<UsersListViewModel>(On(new SystemAdministrationController(), admin, "FacilityUsers").FacilityUsers(TestDatabase.FacilityId));
+            var facilityUsers = Model<UsersListViewModel>(Open(new SystemAdministrationController(), admin, "FacilityUsers").FacilityUsers(TestDatabase.FacilityId));
             Assert.Contains(facilityUsers.Users, u => u.UserName == "seditor");
         }
 
         [Fact]
         public async Task UsersCreate_RefusesATakenUserName()
         {
-            var users = On(new UsersController(), SignIn(TestDatabase.AdminId), "Create");
+            var users = Open(new UsersController(), SignIn(TestDatabase.AdminId, 0), "Create");
 
             var result = await users.Create(Bind<CreateUserViewModel>(users, "User.UserName=admin&User.Active=true&User.Roles[0].Id=1&User.Roles[0].Selected=true"));
 
@@ -101,7 +98,7 @@ namespace Registry.Tests
         [Fact]
         public async Task RolesCreate_RefusesATakenRoleName()
         {
-            var roles = On(new RolesController(), SignIn(TestDatabase.AdminId), "Create");
+            var roles = Open(new RolesController(), SignIn(TestDatabase.AdminId, 0), "Create");
 
             var result = await roles.Create(Bind<CreateRoleViewModel>(roles, "Role.RoleName=Administrator&Role.Description=Again&PermissionsMap.ReadRoles=true"));
 
@@ -112,20 +109,20 @@ namespace Registry.Tests
         [Fact]
         public async Task RolesDelete_KeepsARoleThatAUserHolds()
         {
-            var admin = SignIn(TestDatabase.AdminId);
-            var roles = On(new RolesController(), admin, "Delete");
+            var admin = SignIn(TestDatabase.AdminId, 0);
+            var roles = Open(new RolesController(), admin, "Delete");
 
             // Role 2 ("Reader") is the clerk's role.
             Assert.IsType<RedirectToRouteResult>(await roles.Delete(2));
 
             Assert.Equal("This role cannot be deleted because there are users which have this role", roles.TempData["danger"]);
-            Assert.Contains(Model<RolesListViewModel>(On(new RolesController(), admin, "Index").Index(1, 100)).Roles, r => r.Id == 2);
+            Assert.Contains(Model<RolesListViewModel>(Open(new RolesController(), admin, "Index").Index(1, 100)).Roles, r => r.Id == 2);
         }
 
         [Fact]
         public async Task UsersCreate_ReturnsAnInvalidModelWithItsErrors()
         {
-            var users = On(new UsersController(), SignIn(TestDatabase.AdminId), "Create");
+            var users = Open(new UsersController(), SignIn(TestDatabase.AdminId, 0), "Create");
             var posted = Bind<CreateUserViewModel>(users, "User.UserName=&User.FirstName=Nameless&User.Roles[0].Id=1&User.Roles[0].Selected=true");
 
             var view = Assert.IsType<ViewResult>(await users.Create(posted));
@@ -138,47 +135,9 @@ namespace Registry.Tests
             Assert.NotEmpty(posted.User.Roles);
         }
 
-        /// <summary>
-        /// Signs the user in through Home/Login and returns the cookies the browser would keep.
-        /// </summary>
-        private static HttpCookie[] SignIn(int userId)
-        {
-            var context = WebTestHelper.NewRequest("http://localhost/Home/Login");
-            var home = WebTestHelper.Attach(new HomeController(TalmevikRepositoryFactory.GetRepository()), context, "Login");
-            Assert.IsType<RedirectToRouteResult>(home.Login(new LoginViewModel { LoginUserId = userId.ToString(), FacilityId = 0 }));
-            return new[] { context.Response.Cookies[FormsAuthentication.FormsCookieName] };
-        }
-
-        /// <summary>
-        /// A request of the signed-in browser to the controller's action: the controller's own
-        /// OnActionExecuting has run (CurrentUser is loaded).
-        /// </summary>
-        private static T On<T>(T controller, HttpCookie[] cookies, string action) where T : Controller
-        {
-            WebTestHelper.Attach(controller, WebTestHelper.NewRequest("http://localhost/", cookies), action);
-            controller.Url = null; // unhosted, Url.Content("~") has no application path; BaseUrl then gives "/"
-            Assert.Null(WebTestHelper.RunFilters(controller, null));
-            return controller;
-        }
-
         private static ActionResult Check(HttpCookie[] cookies, RegistryPermissionValue permission)
         {
-            var home = WebTestHelper.Attach(new HomeController(), WebTestHelper.NewRequest("http://localhost/", cookies), "Index");
-            return WebTestHelper.RunFilters(home, new RequiresPermissionAttribute(permission));
-        }
-
-        /// <summary>
-        /// Binds a posted form (url-encoded) to the action's model as MVC does, validation included.
-        /// </summary>
-        private static T Bind<T>(Controller controller, string form)
-        {
-            var bindingContext = new ModelBindingContext
-            {
-                ModelMetadata = ModelMetadataProviders.Current.GetMetadataForType(null, typeof(T)),
-                ModelState = controller.ViewData.ModelState,
-                ValueProvider = new NameValueCollectionValueProvider(HttpUtility.ParseQueryString(form), CultureInfo.InvariantCulture)
-            };
-            return (T)new DefaultModelBinder().BindModel(controller.ControllerContext, bindingContext);
+            return WebTestHelper.RunFilters(NextRequest(cookies), new RequiresPermissionAttribute(permission));
         }
 
         private static T Model<T>(ActionResult result)

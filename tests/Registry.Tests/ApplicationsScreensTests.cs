@@ -1,20 +1,16 @@
 using System;
-using System.Data.SQLite;
 using System.Linq;
 using System.Threading.Tasks;
-using System.Web;
 using System.Web.Mvc;
-using System.Web.Security;
-using CaldeRa.Clozapine.Data.Sql;
 using CaldeRa.Talmevik.Data.Common.Results;
 using CaldeRa.Talmevik.Registry.Controllers;
 using CaldeRa.Talmevik.Registry.Models;
 using CaldeRa.Talmevik.Registry.Models.Applications;
 using CaldeRa.Talmevik.Registry.Models.Applications.Tabs;
 using CaldeRa.Talmevik.Registry.Models.DirectorReviews;
-using CaldeRa.Talmevik.Registry.Models.Home;
 using CaldeRa.Talmevik.Registry.Models.Patients;
 using Xunit;
+using static Registry.Tests.WebTestHelper;
 
 namespace Registry.Tests
 {
@@ -25,8 +21,7 @@ namespace Registry.Tests
     /// </summary>
     public class ApplicationsScreensTests
     {
-        private static readonly Lazy<HttpCookie[]> Cookies = new Lazy<HttpCookie[]>(SignIn);
-        private static readonly Lazy<int[]> Lists = new Lazy<int[]>(AddCodeAndPrescriber);
+        private static readonly Lazy<int[]> Lists = new Lazy<int[]>(() => new[] { TestDatabase.InsertDiagnosisCode(), TestDatabase.InsertPrescriber() });
         private static readonly Random Rnd = new Random();
 
         public ApplicationsScreensTests()
@@ -159,74 +154,5 @@ namespace Registry.Tests
 
         private static string PatientTab(string ssn, string lastName) =>
             $"Patient.Id=0&Patient.Ssn={ssn}&Patient.LastName={lastName}&Patient.FirstName=Alma&Patient.Dob=03/04/1970&Patient.Sex=2&Patient.Race=White&Patient.Ethnicity=Unknown&Patient.ZipCode=12345";
-
-        private static T Open<T>(T controller, string action) where T : Controller
-        {
-            var name = typeof(T).Name.Replace("Controller", "");
-            WebTestHelper.Attach(controller, WebTestHelper.NewRequest($"http://localhost/{name}/{action}", Cookies.Value), action);
-            controller.Url = null; // unhosted, Url.Content("~") has no application path; BaseUrl then gives "/"
-            Assert.Null(WebTestHelper.RunFilters(controller, null));
-            return controller;
-        }
-
-        /// <summary>Binds a posted form (url-encoded) as MVC does, validation into the controller's ModelState.</summary>
-        private static T Bind<T>(Controller controller, string form)
-        {
-            var bindingContext = new ModelBindingContext
-            {
-                ModelMetadata = ModelMetadataProviders.Current.GetMetadataForType(null, typeof(T)),
-                ModelState = controller.ModelState,
-                ValueProvider = new FormCollection(HttpUtility.ParseQueryString(form))
-            };
-            return (T)new DefaultModelBinder().BindModel(controller.ControllerContext, bindingContext);
-        }
-
-        private static object View(ActionResult result, string viewName)
-        {
-            var view = Assert.IsType<ViewResult>(result);
-            if (viewName != null)
-            {
-                Assert.Equal(viewName, view.ViewName);
-            }
-            return view.Model;
-        }
-
-        private static RedirectToRouteResult Redirect(ActionResult result, string action)
-        {
-            var redirect = Assert.IsType<RedirectToRouteResult>(result);
-            Assert.Equal(action, redirect.RouteValues["action"]);
-            return redirect;
-        }
-
-        private static HttpCookie[] SignIn()
-        {
-            var context = WebTestHelper.NewRequest("http://localhost/Home/Login");
-            var home = WebTestHelper.Attach(new HomeController(), context, "Login");
-            Assert.IsType<RedirectToRouteResult>(home.Login(new LoginViewModel { LoginUserId = TestDatabase.AdminId.ToString(), FacilityId = TestDatabase.FacilityId }));
-            return new[] { context.Response.Cookies[FormsAuthentication.FormsCookieName], context.Response.Cookies["Facility"] };
-        }
-
-        /// <summary>The master-list rows the application picks from (their own screens are tested elsewhere).</summary>
-        private static int[] AddCodeAndPrescriber()
-        {
-            // The context's connection string: once System.Web is loaded, Mono's ConfigurationManager no longer gives it.
-            using (var context = new TalmevikContext())
-            {
-                var connection = (SQLiteConnection)context.Database.Connection;
-                connection.Open();
-                Func<string, int> insert = sql =>
-                {
-                    using (var command = new SQLiteCommand(sql + "; SELECT last_insert_rowid();", connection))
-                    {
-                        return Convert.ToInt32(command.ExecuteScalar());
-                    }
-                };
-                return new[]
-                {
-                    insert("INSERT INTO DiagnosisCodes (Code, Description, Created, LastModified, CodeSet_Id, CreatedBy_Id) VALUES ('F20.9', 'Schizophrenia, unspecified', datetime('now'), datetime('now'), 1, 1)"),
-                    insert("INSERT INTO Prescribers (PrescriberName_First, PrescriberName_Last, DateRegistered, Created, LastModified, CreatedBy_Id) VALUES ('Eva', 'Lund', datetime('now'), datetime('now'), datetime('now'), 1)")
-                };
-            }
-        }
     }
 }

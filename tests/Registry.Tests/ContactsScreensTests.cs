@@ -1,18 +1,16 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using System.Web;
 using System.Web.Mvc;
-using System.Web.Security;
 using CaldeRa.Talmevik.Data.Common.Results;
 using CaldeRa.Talmevik.Registry.Controllers;
 using CaldeRa.Talmevik.Registry.Models.Common;
 using CaldeRa.Talmevik.Registry.Models.Contacts;
 using CaldeRa.Talmevik.Registry.Models.Facilities;
-using CaldeRa.Talmevik.Registry.Models.Home;
 using CaldeRa.Talmevik.Registry.Models.Pharmacies;
 using CaldeRa.Talmevik.Registry.Models.Prescribers;
 using Xunit;
+using static Registry.Tests.WebTestHelper;
 
 namespace Registry.Tests
 {
@@ -23,7 +21,6 @@ namespace Registry.Tests
     /// </summary>
     public class ContactsScreensTests
     {
-        private static readonly Lazy<HttpCookie[]> Cookies = new Lazy<HttpCookie[]>(SignIn);
         private static readonly Random Rnd = new Random();
 
         public ContactsScreensTests()
@@ -177,28 +174,6 @@ namespace Registry.Tests
             return Json(await prescribers.SaveDea(Bind<DeaModalViewModel>(prescribers, form)));
         }
 
-        private static T Open<T>(T controller, string action) where T : Controller
-        {
-            var name = typeof(T).Name.Replace("Controller", "");
-            WebTestHelper.Attach(controller, WebTestHelper.NewRequest($"http://localhost/{name}/{action}", Cookies.Value), action);
-            Assert.Null(WebTestHelper.RunFilters(controller, null));
-            return controller;
-        }
-
-        /// <summary>Binds a posted form (url-encoded) as MVC does.</summary>
-        private static T Bind<T>(Controller controller, string form)
-        {
-            var bindingContext = new ModelBindingContext
-            {
-                ModelMetadata = ModelMetadataProviders.Current.GetMetadataForType(null, typeof(T)),
-                ModelState = controller.ModelState,
-                ValueProvider = new FormCollection(HttpUtility.ParseQueryString(form))
-            };
-            return (T)new DefaultModelBinder().BindModel(controller.ControllerContext, bindingContext);
-        }
-
-        private static object View(ActionResult result) => Assert.IsType<ViewResult>(result).Model;
-
         private static object Partial(ActionResult result, string name)
         {
             var partial = Assert.IsType<PartialViewResult>(result);
@@ -208,22 +183,7 @@ namespace Registry.Tests
 
         private static ItemResult<string> Json(ActionResult result) => Assert.IsType<ItemResult<string>>(Assert.IsType<JsonResult>(result).Data);
 
-        private static RedirectToRouteResult Redirect(ActionResult result, string action)
-        {
-            var redirect = Assert.IsType<RedirectToRouteResult>(result);
-            Assert.Equal(action, redirect.RouteValues["action"]);
-            return redirect;
-        }
-
         /// <summary>The id of a redirect to Edit (a create with ContinueEditing, or a child record's save).</summary>
         private static int EditId(ActionResult result) => (int)Redirect(result, "Edit").RouteValues["id"];
-
-        private static HttpCookie[] SignIn()
-        {
-            var context = WebTestHelper.NewRequest("http://localhost/Home/Login");
-            var home = WebTestHelper.Attach(new HomeController(), context, "Login");
-            Assert.IsType<RedirectToRouteResult>(home.Login(new LoginViewModel { LoginUserId = TestDatabase.AdminId.ToString(), FacilityId = TestDatabase.FacilityId }));
-            return new[] { context.Response.Cookies[FormsAuthentication.FormsCookieName], context.Response.Cookies["Facility"] };
-        }
     }
 }

@@ -4,11 +4,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using System.Web.Security;
 using CaldeRa.Clozapine.Data.Sql;
 using CaldeRa.Talmevik.Registry.Controllers;
 using CaldeRa.Talmevik.Registry.Models.HL7Messages;
-using CaldeRa.Talmevik.Registry.Models.Home;
 using CaldeRa.Talmevik.Registry.Models.LogEntries;
 using CaldeRa.Talmevik.Registry.Models.SecurityEvents;
 using CaldeRa.Talmevik.Registry.Models.Users;
@@ -16,6 +14,7 @@ using NLog;
 using NLog.Config;
 using NLog.Targets;
 using Xunit;
+using static Registry.Tests.WebTestHelper;
 
 namespace Registry.Tests
 {
@@ -27,7 +26,6 @@ namespace Registry.Tests
     /// </summary>
     public class LogsScreensTests
     {
-        private static readonly Lazy<HttpCookie[]> Cookies = new Lazy<HttpCookie[]>(SignIn);
         private static readonly Lazy<bool> Logging = new Lazy<bool>(UseWebConfigLogging);
 
         public LogsScreensTests()
@@ -152,44 +150,6 @@ namespace Registry.Tests
             }
             LogManager.Configuration = config;
             return true;
-        }
-
-        private static T Open<T>(T controller, string action) where T : Controller
-        {
-            var name = typeof(T).Name.Replace("Controller", "");
-            WebTestHelper.Attach(controller, WebTestHelper.NewRequest($"http://localhost/{name}/{action}", Cookies.Value), action);
-            controller.Url = null; // unhosted, Url.Content("~") has no application path; BaseUrl then gives "/"
-            Assert.Null(WebTestHelper.RunFilters(controller, null));
-            return controller;
-        }
-
-        /// <summary>Binds a posted form (url-encoded) as MVC does, validation into the controller's ModelState.</summary>
-        private static T Bind<T>(Controller controller, string form)
-        {
-            var bindingContext = new ModelBindingContext
-            {
-                ModelMetadata = ModelMetadataProviders.Current.GetMetadataForType(null, typeof(T)),
-                ModelState = controller.ModelState,
-                ValueProvider = new FormCollection(HttpUtility.ParseQueryString(form))
-            };
-            return (T)new DefaultModelBinder().BindModel(controller.ControllerContext, bindingContext);
-        }
-
-        private static object View(ActionResult result) => Assert.IsType<ViewResult>(result).Model;
-
-        private static RedirectToRouteResult Redirect(ActionResult result, string action)
-        {
-            var redirect = Assert.IsType<RedirectToRouteResult>(result);
-            Assert.Equal(action, redirect.RouteValues["action"]);
-            return redirect;
-        }
-
-        private static HttpCookie[] SignIn()
-        {
-            var context = WebTestHelper.NewRequest("http://localhost/Home/Login");
-            var home = WebTestHelper.Attach(new HomeController(), context, "Login");
-            Assert.IsType<RedirectToRouteResult>(home.Login(new LoginViewModel { LoginUserId = TestDatabase.AdminId.ToString(), FacilityId = TestDatabase.FacilityId }));
-            return new[] { context.Response.Cookies[FormsAuthentication.FormsCookieName], context.Response.Cookies["Facility"] };
         }
     }
 }

@@ -1,13 +1,8 @@
 using System;
-using System.Configuration;
-using System.Data.SQLite;
 using System.Linq;
 using System.Threading.Tasks;
-using System.Web;
 using System.Web.Mvc;
-using System.Web.Security;
 using CaldeRa.Talmevik.Registry.Controllers;
-using CaldeRa.Talmevik.Registry.Models.Home;
 using CaldeRa.Talmevik.Registry.Models.Patients;
 using CaldeRa.Talmevik.Registry.Models.Patients.ClozapineTreatments;
 using CaldeRa.Talmevik.Registry.Models.Patients.Diagnoses;
@@ -15,6 +10,7 @@ using CaldeRa.Talmevik.Registry.Models.Patients.Prescriptions;
 using CaldeRa.Talmevik.Registry.Models.Patients.SpecialConditions;
 using CaldeRa.Talmevik.Registry.Models.Patients.TestResults;
 using Xunit;
+using static Registry.Tests.WebTestHelper;
 
 namespace Registry.Tests
 {
@@ -25,8 +21,7 @@ namespace Registry.Tests
     /// </summary>
     public class PatientsScreensTests
     {
-        private static readonly Lazy<HttpCookie[]> Cookies = new Lazy<HttpCookie[]>(SignIn);
-        private static readonly Lazy<int[]> Lists = new Lazy<int[]>(AddCodePrescriberAndMedication);
+        private static readonly Lazy<int[]> Lists = new Lazy<int[]>(() => new[] { TestDatabase.InsertDiagnosisCode(), TestDatabase.InsertPrescriber(), TestDatabase.InsertMedication() });
         private static readonly Random Rnd = new Random();
 
         public PatientsScreensTests()
@@ -178,66 +173,6 @@ namespace Registry.Tests
             Redirect(await patients.Create(Bind<PatientCreateViewModel>(patients, PatientForm("Anna", lastName))), "Index");
             var list = (PatientListViewModel)View(Open(new PatientsController(), "Index").Index(1, 10, lastName));
             return Assert.Single(list.Patients).Id;
-        }
-
-        private static T Open<T>(T controller, string action) where T : Controller
-        {
-            var name = typeof(T).Name.Replace("Controller", "");
-            WebTestHelper.Attach(controller, WebTestHelper.NewRequest($"http://localhost/{name}/{action}", Cookies.Value), action);
-            controller.Url = null; // unhosted, Url.Content("~") has no application path; BaseUrl then gives "/"
-            Assert.Null(WebTestHelper.RunFilters(controller, null));
-            return controller;
-        }
-
-        /// <summary>Binds a posted form (url-encoded) as MVC does, validation into the controller's ModelState.</summary>
-        private static T Bind<T>(Controller controller, string form)
-        {
-            var bindingContext = new ModelBindingContext
-            {
-                ModelMetadata = ModelMetadataProviders.Current.GetMetadataForType(null, typeof(T)),
-                ModelState = controller.ModelState,
-                ValueProvider = new FormCollection(HttpUtility.ParseQueryString(form))
-            };
-            return (T)new DefaultModelBinder().BindModel(controller.ControllerContext, bindingContext);
-        }
-
-        private static object View(ActionResult result) => Assert.IsType<ViewResult>(result).Model;
-
-        private static RedirectToRouteResult Redirect(ActionResult result, string action)
-        {
-            var redirect = Assert.IsType<RedirectToRouteResult>(result);
-            Assert.Equal(action, redirect.RouteValues["action"]);
-            return redirect;
-        }
-
-        private static HttpCookie[] SignIn()
-        {
-            var context = WebTestHelper.NewRequest("http://localhost/Home/Login");
-            var home = WebTestHelper.Attach(new HomeController(), context, "Login");
-            Assert.IsType<RedirectToRouteResult>(home.Login(new LoginViewModel { LoginUserId = TestDatabase.AdminId.ToString(), FacilityId = TestDatabase.FacilityId }));
-            return new[] { context.Response.Cookies[FormsAuthentication.FormsCookieName], context.Response.Cookies["Facility"] };
-        }
-
-        /// <summary>The master-list rows the forms pick from (their own screens are tested elsewhere).</summary>
-        private static int[] AddCodePrescriberAndMedication()
-        {
-            using (var connection = new SQLiteConnection(TestDatabase.ConnectionString))
-            {
-                connection.Open();
-                Func<string, int> insert = sql =>
-                {
-                    using (var command = new SQLiteCommand(sql + "; SELECT last_insert_rowid();", connection))
-                    {
-                        return Convert.ToInt32(command.ExecuteScalar());
-                    }
-                };
-                return new[]
-                {
-                    insert("INSERT INTO DiagnosisCodes (Code, Description, Created, LastModified, CodeSet_Id, CreatedBy_Id) VALUES ('F20.9', 'Schizophrenia, unspecified', datetime('now'), datetime('now'), 1, 1)"),
-                    insert("INSERT INTO Prescribers (PrescriberName_First, PrescriberName_Last, DateRegistered, Created, LastModified, CreatedBy_Id) VALUES ('Eva', 'Lund', datetime('now'), datetime('now'), datetime('now'), 1)"),
-                    insert("INSERT INTO Medications (NdcPackageCode, Strength, DosageForm, ProprietaryName, LabelerName, PackageDescription, StartMarketingDate, EndMarketingDate, CertifiedThrough, Imported, Created, LastModified, CreatedBy_Id) VALUES ('PT-" + Rnd.Next(1000000) + "', '100 mg', 'Tablet', 'Clozapine', 'Teva', '100 tablets', datetime('now'), datetime('now'), datetime('now'), 0, datetime('now'), datetime('now'), 1)")
-                };
-            }
         }
     }
 }

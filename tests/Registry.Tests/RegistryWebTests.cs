@@ -1,12 +1,10 @@
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Security;
-using CaldeRa.Clozapine.Data;
 using CaldeRa.Talmevik.Data.Common.RegistryPermissions;
-using CaldeRa.Talmevik.Registry.Controllers;
 using CaldeRa.Talmevik.Registry.Filters;
-using CaldeRa.Talmevik.Registry.Models.Home;
 using Xunit;
+using static Registry.Tests.WebTestHelper;
 
 namespace Registry.Tests
 {
@@ -15,27 +13,6 @@ namespace Registry.Tests
         public RegistryWebTests()
         {
             TestDatabase.EnsureCreated();
-        }
-
-        /// <summary>
-        /// Signs the user in through Home/Login and returns the cookies the browser would keep.
-        /// </summary>
-        private static HttpCookie[] SignIn(int userId, int facilityId)
-        {
-            var context = WebTestHelper.NewRequest("http://localhost/Home/Login");
-            var home = WebTestHelper.Attach(new HomeController(TalmevikRepositoryFactory.GetRepository()), context, "Login");
-
-            var result = home.Login(new LoginViewModel { LoginUserId = userId.ToString(), FacilityId = facilityId });
-
-            var redirect = Assert.IsType<RedirectToRouteResult>(result);
-            Assert.Equal("Index", redirect.RouteValues["action"]);
-            return new[] { context.Response.Cookies[FormsAuthentication.FormsCookieName], context.Response.Cookies["Facility"] };
-        }
-
-        private static HomeController NextRequest(HttpCookie[] cookies, string action = "Index")
-        {
-            var context = WebTestHelper.NewRequest("http://localhost/Home/" + action, cookies);
-            return WebTestHelper.Attach(new HomeController(TalmevikRepositoryFactory.GetRepository()), context, action);
         }
 
         [Fact]

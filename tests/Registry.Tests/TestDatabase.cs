@@ -22,6 +22,7 @@ namespace Registry.Tests
         public static string ConnectionString { get; private set; }
 
         private static readonly object Gate = new object();
+        private static readonly Random Rnd = new Random();
         private static bool created;
 
         public static void EnsureCreated()
@@ -71,6 +72,45 @@ INSERT INTO RegistryUserRoles (RegistryUser_Id, Role_Id) VALUES (2, 2);";
                 }
 
                 created = true;
+            }
+        }
+
+        /// <summary>Adds the diagnosis code F20.9 (ICD-10) and returns its id.</summary>
+        public static int InsertDiagnosisCode()
+        {
+            return Insert("INSERT INTO DiagnosisCodes (Code, Description, Created, LastModified, CodeSet_Id, CreatedBy_Id) VALUES ('F20.9', 'Schizophrenia, unspecified', datetime('now'), datetime('now'), 1, 1)");
+        }
+
+        /// <summary>Adds the prescriber "Lund, Eva" and returns its id.</summary>
+        public static int InsertPrescriber()
+        {
+            return Insert("INSERT INTO Prescribers (PrescriberName_First, PrescriberName_Last, DateRegistered, Created, LastModified, CreatedBy_Id) VALUES ('Eva', 'Lund', datetime('now'), datetime('now'), datetime('now'), 1)");
+        }
+
+        /// <summary>Adds a Clozapine 100 mg tablet medication with a new NDC package code and returns its id.</summary>
+        public static int InsertMedication()
+        {
+            int number;
+            lock (Gate)
+            {
+                number = Rnd.Next(1000000);
+            }
+            return Insert("INSERT INTO Medications (NdcPackageCode, Strength, DosageForm, ProprietaryName, LabelerName, PackageDescription, StartMarketingDate, EndMarketingDate, CertifiedThrough, Imported, Created, LastModified, CreatedBy_Id) VALUES ('PT-" + number + "', '100 mg', 'Tablet', 'Clozapine', 'Teva', '100 tablets', datetime('now'), datetime('now'), datetime('now'), 0, datetime('now'), datetime('now'), 1)");
+        }
+
+        /// <summary>
+        /// Runs the INSERT on the test database and returns the new row's id. The connection string is the
+        /// one EnsureCreated read: once System.Web is loaded, Mono's ConfigurationManager no longer gives it.
+        /// </summary>
+        private static int Insert(string sql)
+        {
+            using (var connection = new SQLiteConnection(ConnectionString))
+            {
+                connection.Open();
+                using (var command = new SQLiteCommand(sql + "; SELECT last_insert_rowid();", connection))
+                {
+                    return Convert.ToInt32(command.ExecuteScalar());
+                }
             }
         }
     }

@@ -1,9 +1,14 @@
+using System;
+using System.Globalization;
 using System.IO;
 using System.Security.Principal;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
 using System.Web.Security;
+using CaldeRa.Talmevik.Registry.Controllers;
+using CaldeRa.Talmevik.Registry.Models.Home;
+using Xunit;
 
 namespace Registry.Tests
 {
@@ -12,6 +17,10 @@ namespace Registry.Tests
     /// </summary>
     public static class WebTestHelper
     {
+        /// <summary>The administrator signed in at the test facility, once for the test run.</summary>
+        private static readonly Lazy<HttpCookie[]> AdminCookies =
+            new Lazy<HttpCookie[]>(() => SignIn(TestDatabase.AdminId, TestDatabase.FacilityId));
+
         /// <summary>
         /// A request to the url carrying the given cookies; a forms authentication cookie among them
         /// signs the user in, as FormsAuthenticationModule does.
@@ -71,6 +80,85 @@ namespace Registry.Tests
                 filter.OnActionExecuting(executing);
             }
             return executing.Result;
+        }
+
+        /// <summary>
+        /// Signs the user in through Home/Login at the facility (0: none) and returns the cookies the
+        /// browser would keep: the forms authentication cookie and the "Facility" one.
+        /// </summary>
+        public static HttpCookie[] SignIn(int userId, int facilityId)
+        {
+            var context = NewRequest("http://localhost/Home/Login");
+            var home = Attach(new HomeController(), context, "Login");
+
+            var result = home.Login(new LoginViewModel { LoginUserId = userId.ToString(), FacilityId = facilityId });
+
+            var redirect = Assert.IsType<RedirectToRouteResult>(result);
+            Assert.Equal("Index", redirect.RouteValues["action"]);
+            return new[] { context.Response.Cookies[FormsAuthentication.FormsCookieName], context.Response.Cookies["Facility"] };
+        }
+
+        /// <summary>
+        /// A request of the browser holding the cookies to Home/action, its filters not yet run.
+        /// </summary>
+        public static HomeController NextRequest(HttpCookie[] cookies, string action = "Index")
+        {
+            var context = NewRequest("http://localhost/Home/" + action, cookies);
+            return Attach(new HomeController(), context, action);
+        }
+
+        /// <summary>
+        /// A request of the administrator, signed in at the test facility, to the controller's action.
+        /// </summary>
+        public static T Open<T>(T controller, string action) where T : Controller
+        {
+            return Open(controller, AdminCookies.Value, action);
+        }
+
+        /// <summary>
+        /// A request of the signed-in browser to the controller's action: the controller's own
+        /// OnActionExecuting has run (CurrentUser and CurrentFacility are loaded) and let it through.
+        /// </summary>
+        public static T Open<T>(T controller, HttpCookie[] cookies, string action) where T : Controller
+        {
+            var name = typeof(T).Name.Replace("Controller", "");
+            Attach(controller, NewRequest($"http://localhost/{name}/{action}", cookies), action);
+            Assert.Null(RunFilters(controller, null));
+            return controller;
+        }
+
+        /// <summary>
+        /// Binds a posted form (url-encoded) to the action's model as MVC does, validation into the
+        /// controller's ModelState. Values are read in the invariant culture (dates as MM/dd/yyyy).
+        /// </summary>
+        public static T Bind<T>(Controller controller, string form)
+        {
+            var bindingContext = new ModelBindingContext
+            {
+                ModelMetadata = ModelMetadataProviders.Current.GetMetadataForType(null, typeof(T)),
+                ModelState = controller.ModelState,
+                ValueProvider = new NameValueCollectionValueProvider(HttpUtility.ParseQueryString(form), CultureInfo.InvariantCulture)
+            };
+            return (T)new DefaultModelBinder().BindModel(controller.ControllerContext, bindingContext);
+        }
+
+        /// <summary>The model of a view result, the view's name checked unless null.</summary>
+        public static object View(ActionResult result, string viewName = null)
+        {
+            var view = Assert.IsType<ViewResult>(result);
+            if (viewName != null)
+            {
+                Assert.Equal(viewName, view.ViewName);
+            }
+            return view.Model;
+        }
+
+        /// <summary>A redirect to the action (of whichever controller).</summary>
+        public static RedirectToRouteResult Redirect(ActionResult result, string action)
+        {
+            var redirect = Assert.IsType<RedirectToRouteResult>(result);
+            Assert.Equal(action, redirect.RouteValues["action"]);
+            return redirect;
         }
     }
 }
