@@ -49,7 +49,7 @@ start() {
         dotnet build "$APP_ROOT/CaldeRa.Talmevik.Registry.csproj" -nologo -v q
     fi
 
-    mkdir -p "$RUN_DIR/nginx-temp" "$APP_ROOT/App_Data"
+    mkdir -p "$RUN_DIR/nginx-temp"
     cat > "$RUN_DIR/nginx.conf" <<CONF
 daemon off;
 worker_processes 1;

@@ -119,7 +119,7 @@ namespace NHapi.Base.Parser
         /// <summary>MSH-12 (its first component).</summary>
         public override string GetVersion(string message)
         {
-            string version = GetHeaderValue(message, 12, 0);
+            string version = GetHeaderValue(GetHeader(message), 12, 0);
             if (version == null)
             {
                 throw new HL7Exception("Can't find the version ID in MSH-12", HL7Exception.REQUIRED_FIELD_MISSING);
@@ -129,8 +129,9 @@ namespace NHapi.Base.Parser
 
         protected override IMessage DoParse(string message, string version)
         {
-            string structure = GetHeaderValue(message, 9, 2)
-                ?? GetHeaderValue(message, 9, 0) + "_" + GetHeaderValue(message, 9, 1);
+            string header = GetHeader(message);
+            string structure = GetHeaderValue(header, 9, 2)
+                ?? GetHeaderValue(header, 9, 0) + "_" + GetHeaderValue(header, 9, 1);
             IMessage parsed;
             try
             {
@@ -144,7 +145,6 @@ namespace NHapi.Base.Parser
                 }
                 return new GenericMessage(structure);
             }
-            string header = GetHeader(message);
             char[] separators = { header[3], header[4], header[5], header[6], header[7] };
             foreach (string line in Lines(message))
             {
@@ -193,10 +193,9 @@ namespace NHapi.Base.Parser
             return header;
         }
 
-        /// <summary>Component (0-based) of MSH field number (1-based, from 3), or null if empty or missing.</summary>
-        private static string GetHeaderValue(string message, int field, int component)
+        /// <summary>Component (0-based) of the MSH line's field number (1-based, from 3), or null if empty or missing.</summary>
+        private static string GetHeaderValue(string header, int field, int component)
         {
-            string header = GetHeader(message);
             string[] fields = header.Split(header[3]);
             if (fields.Length < field)
             {
