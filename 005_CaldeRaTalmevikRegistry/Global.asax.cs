@@ -6,6 +6,7 @@ using System.Web.Mvc;
 using System.Web.Routing;
 using CaldeRa.Clozapine.Data.Sql;
 using CaldeRa.Talmevik.Data.Common.Logging;
+using NLog;
 
 namespace CaldeRa.Talmevik.Registry
 {
@@ -32,6 +33,14 @@ namespace CaldeRa.Talmevik.Registry
 
             RegisterGlobalFilters(GlobalFilters.Filters);
             RegisterRoutes(RouteTable.Routes);
+        }
+
+        protected void Application_BeginRequest()
+        {
+            // RegistryController sets the user and facility that log rows carry only when they are
+            // known, so those of an earlier request on this thread are cleared first.
+            MappedDiagnosticsContext.Remove("user");
+            MappedDiagnosticsContext.Remove("facility");
         }
 
         protected void Application_Error()

@@ -43,7 +43,7 @@ namespace Data.Tests
             Assert.Equal("admin", repository.CurrentUser.UserName);
             var admin = (await repository.Users.ReadAsync(DatabaseFixture.AdminId)).Item;
             var role = (await repository.Roles.ReadAsync(admin.Roles.Single().Id)).Item;
-            Assert.Equal("Administrator", role.RoleName);
+            Assert.Equal("Super Administrator", role.RoleName);
             Assert.Equal(Enum.GetValues(typeof(RegistryPermissionValue)).Cast<RegistryPermissionValue>().Where(p => p != RegistryPermissionValue.None),
                 role.Permissions.Select(p => p.Value).OrderBy(p => p));
 
@@ -212,7 +212,7 @@ namespace Data.Tests
         public async Task ExistsFindsDuplicateNames()
         {
             var repository = DatabaseFixture.Repository();
-            Assert.True((await repository.Roles.Exists(new Role { RoleName = "Administrator" })).Success);
+            Assert.True((await repository.Roles.Exists(new Role { RoleName = "Super Administrator" })).Success);
             Assert.False((await repository.Roles.Exists(new Role { RoleName = DatabaseFixture.Unique("Role") })).Success);
             Assert.True((await repository.Users.Exists(new RegistryUser { UserName = "admin" })).Success);
         }

@@ -10,6 +10,7 @@ using CaldeRa.Talmevik.Registry.Models.DiagnosisCodes;
 using CaldeRa.Talmevik.Registry.Models.FacilityManagement;
 using CaldeRa.Talmevik.Registry.Models.Medications;
 using CaldeRa.Talmevik.Registry.Models.Roles;
+using CaldeRa.Talmevik.Registry.Models.SecurityEvents;
 using CaldeRa.Talmevik.Registry.Models.Users;
 using Xunit;
 using static Registry.Tests.WebTestHelper;
@@ -85,6 +86,31 @@ namespace Registry.Tests
         }
 
         [Fact]
+        public async Task AdministrationRules_SeededAdministratorListed_RoleKeepsDeleteUsers_UserEventNamesTheUser()
+        {
+            var admin = SignIn(TestDatabase.AdminId, 0);
+
+            // The administration screens list the holders of the role the first data give the administrator.
+            var sysAdmin = Model<SystemAdministrationViewModel>(await Open(new SystemAdministrationController(), admin, "Index").Index());
+            Assert.Contains(sysAdmin.SystemAdminsPersonnelList, c => c.UserId == TestDatabase.AdminId);
+
+            var roles = Open(new RolesController(), admin, "Create");
+            Assert.IsType<RedirectToRouteResult>(await roles.Create(Bind<CreateRoleViewModel>(roles,
+                "Role.RoleName=User Remover&Role.Description=Removes users&PermissionsMap.DeleteUsers=true")));
+            var role = Model<RolesListViewModel>(Open(new RolesController(), admin, "Index").Index(1, 100)).Roles.Single(r => r.RoleName == "User Remover");
+            Assert.Equal("DeleteUsers", role.DisplayPermissions);
+
+            // The security event of a new user names that user as its target and the administrator as its actor.
+            var users = Open(new UsersController(), admin, "Create");
+            Assert.IsType<RedirectToRouteResult>(await users.Create(Bind<CreateUserViewModel>(users,
+                "User.UserName=remover&User.FirstName=Rita&User.LastName=Remover&User.Active=true&User.Roles[0].Id=" + role.Id + "&User.Roles[0].Selected=true")));
+            var events = Model<SecurityEventListViewModel>(await Open(new SecurityEventsController(), admin, "Index").Index(1, 100)).SecurityEvents;
+            var created = events.Single(e => e.EventDetails == "User remover Created");
+            Assert.Equal("remover", created.TargetUser);
+            Assert.Equal("admin", created.ActingUser);
+        }
+
+        [Fact]
         public async Task UsersCreate_RefusesATakenUserName()
         {
             var users = Open(new UsersController(), SignIn(TestDatabase.AdminId, 0), "Create");
@@ -100,7 +126,7 @@ namespace Registry.Tests
         {
             var roles = Open(new RolesController(), SignIn(TestDatabase.AdminId, 0), "Create");
 
-            var result = await roles.Create(Bind<CreateRoleViewModel>(roles, "Role.RoleName=Administrator&Role.Description=Again&PermissionsMap.ReadRoles=true"));
+            var result = await roles.Create(Bind<CreateRoleViewModel>(roles, "Role.RoleName=Super Administrator&Role.Description=Again&PermissionsMap.ReadRoles=true"));
 
             Assert.Equal("CreateEdit", Assert.IsType<ViewResult>(result).ViewName);
             Assert.Equal("A role with this name already exists.  Please enter a unique name", roles.TempData["danger"]);

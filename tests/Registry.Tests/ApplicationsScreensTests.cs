@@ -121,8 +121,14 @@ namespace Registry.Tests
             var noSsn = View(await create.Create(Bind<ApplicationBaseViewModel>(create, "Id=0&CurrentTab=1&Patient.LastName=Nossn")), "AddEdit");
             Assert.Equal("SSN is required", create.TempData["danger"]);
 
+            // Patient, facility and prescriber filled; the Status tab, which is required, left empty.
             create = Open(new ApplicationsController(), "Create");
-            var appId = (int)Redirect(await create.Create(Bind<ApplicationBaseViewModel>(create, PatientTab(NewSsn(), "Lacking"))), "Edit").RouteValues["id"];
+            var appId = (int)Redirect(await create.Create(Bind<ApplicationBaseViewModel>(create,
+                PatientTab(NewSsn(), "Lacking") + $"&Facility.Id={TestDatabase.FacilityId}&Prescriber.Id={Lists.Value[1]}")), "Edit").RouteValues["id"];
+            var form = (ApplicationBaseViewModel)View(await Open(new ApplicationsController(), "Edit").Edit(appId, 2), "AddEdit");
+            Assert.Equal(TabStatus.Valid, form.GetValidationStatus(3));
+            Assert.Equal(TabStatus.Valid, form.GetValidationStatus(4));
+            Assert.Equal(TabStatus.Invalid, form.GetValidationStatus(2));
 
             var complete = Open(new ApplicationsController(), "Complete");
             Assert.Equal(appId, Redirect(await complete.Complete(appId), "Edit").RouteValues["id"]);

@@ -67,7 +67,7 @@ namespace Registry.Tests
             Assert.Equal("Hospice", Assert.Single(conditionList.List).Description);
 
             var treatments = Open(new ClozapineTreatmentsController(), "Create");
-            var added = await treatments.Create(Bind<ClozapineTreatmentEditViewModel>(treatments, $"Id=0&Patient.Id={patientId}&PrescriberId={prescriberId}&TreatmentStatus=1&DailyDose=300&MonitoringFrequency=0&StopCodeId=0"));
+            var added = await treatments.Create(Bind<ClozapineTreatmentEditViewModel>(treatments, $"Id=0&Patient.Id={patientId}&PrescriberId={prescriberId}&StartDate=02/05/2024&TreatmentStatus=1&DailyDose=300&MonitoringFrequency=0&StopCodeId=0"));
             Assert.Equal("The treatment has been added successfully", treatments.TempData["success"]);
             Assert.Equal("Patients", Redirect(added, "Details").RouteValues["controller"]);
 
@@ -78,6 +78,7 @@ namespace Registry.Tests
             Assert.Single(details.SpecialConditions);
             var treatmentId = details.CurrentClozapineTreatment.Id;
             Assert.Equal("Lund, Eva", details.CurrentClozapineTreatment.Prescriber);
+            Assert.Equal(new DateTime(2024, 2, 5).ToShortDateString(), details.CurrentClozapineTreatment.StartDate);
 
             var form = (ClozapineTreatmentEditViewModel)View(await Open(new ClozapineTreatmentsController(), "Edit").Edit(treatmentId));
             Assert.Equal(300, form.DailyDose);

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Security.Principal;
 using System.Web;
 using System.Web.Mvc;
@@ -18,6 +19,9 @@ namespace Registry.Tests
     public static class WebTestHelper
     {
         /// <summary>The administrator signed in at the test facility, once for the test run.</summary>
+        /// <summary>The route of each controller given by Open, by its ViewData (which its view results carry).</summary>
+        private static readonly ConditionalWeakTable<ViewDataDictionary, RouteData> Routes = new ConditionalWeakTable<ViewDataDictionary, RouteData>();
+
         private static readonly Lazy<HttpCookie[]> AdminCookies =
             new Lazy<HttpCookie[]>(() => SignIn(TestDatabase.AdminId, TestDatabase.FacilityId));
 
@@ -123,6 +127,7 @@ namespace Registry.Tests
         {
             var name = typeof(T).Name.Replace("Controller", "");
             Attach(controller, NewRequest($"http://localhost/{name}/{action}", cookies), action);
+            Routes.Add(controller.ViewData, controller.ControllerContext.RouteData);
             Assert.Null(RunFilters(controller, null));
             return controller;
         }
@@ -142,7 +147,10 @@ namespace Registry.Tests
             return (T)new DefaultModelBinder().BindModel(controller.ControllerContext, bindingContext);
         }
 
-        /// <summary>The model of a view result, the view's name checked unless null.</summary>
+        /// <summary>
+        /// The model of a view result, the view's name checked unless null. The view the result names
+        /// (the action's when unnamed) must exist in the registry's Views/controller or Views/Shared.
+        /// </summary>
         public static object View(ActionResult result, string viewName = null)
         {
             var view = Assert.IsType<ViewResult>(result);
@@ -150,6 +158,11 @@ namespace Registry.Tests
             {
                 Assert.Equal(viewName, view.ViewName);
             }
+            Assert.True(Routes.TryGetValue(view.ViewData, out var route), "The result's controller was not opened by Open");
+            var name = string.IsNullOrEmpty(view.ViewName) ? route.Values["action"] : view.ViewName;
+            var views = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../005_CaldeRaTalmevikRegistry/Views");
+            Assert.True(File.Exists(Path.Combine(views, (string)route.Values["controller"], name + ".cshtml")) || File.Exists(Path.Combine(views, "Shared", name + ".cshtml")),
+                $"No view {route.Values["controller"]}/{name}");
             return view.Model;
         }
 

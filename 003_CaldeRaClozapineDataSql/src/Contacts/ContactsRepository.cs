@@ -288,7 +288,7 @@ namespace CaldeRa.Clozapine.Data.Sql.Contacts
                 // Matches on last name alone, with exact equality.
                 if (await dbSet.AnyAsync(c => c.ContactName.Last == item.ContactName.Last))
                 {
-                    returnResult.Message = "This NPI is already in use";
+                    returnResult.Message = "A Contact with this Name already exists";
                     returnResult.Success = false;
                 }
             }

@@ -1,6 +1,6 @@
 -- First data of a new registry database (SQLite): the lookup rows the code reads as enums (each Id is
 -- its enum value), one ClozapineSetting per ClozapineSettingNameValue, one administrator (user "admin"
--- with the role "Administrator" holding every permission) and the two stored HL7 messages.
+-- with the role "Super Administrator" holding every permission, the role the administration screens read) and the two stored HL7 messages.
 -- DatabaseInitializer.EnsureCreated runs it right after Schema.sql.
 
 -- Genders
@@ -262,7 +262,7 @@ INSERT INTO "RegistryUsers" ("Id", "UserName", "RegistryUserName_First", "Regist
 VALUES (1, 'admin', 'System', 'Administrator', 1, 0, datetime('now'), datetime('now'), 'system', 'system', 3);
 
 INSERT INTO "Roles" ("Id", "RoleName", "Description", "IsFacilityRole", "Created", "LastModified", "CreatedBy_Id")
-VALUES (1, 'Administrator', 'Holds every permission', 0, datetime('now'), datetime('now'), 1);
+VALUES (1, 'Super Administrator', 'Holds every permission', 0, datetime('now'), datetime('now'), 1);
 
 INSERT INTO "RoleRegistryPermissions" ("Role_Id", "RegistryPermission_Id")
 SELECT 1, "Id" FROM "RegistryPermissions" WHERE "Id" > 0;

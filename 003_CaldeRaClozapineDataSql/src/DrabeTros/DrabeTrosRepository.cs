@@ -263,6 +263,12 @@ namespace CaldeRa.Clozapine.Data.Sql.DrabeTros
             {
                 item.Prescriber = await context.Prescribers.FindAsync(item.Prescriber.Id);
             }
+            if (item.SelectedDea != null)
+            {
+                // As in Update, the DEA is matched by its Number, so that no copy is inserted.
+                var deaNumber = item.SelectedDea.Number;
+                item.SelectedDea = await context.Set<Dea>().FirstOrDefaultAsync(p => p.Number == deaNumber);
+            }
             if (item.ClozapineHistory != null)
             {
                 // ReSharper disable once PossibleNullReferenceException

@@ -33,7 +33,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
                 model.Paging.ItemsPerPage = pageSize;
                 model.Paging.TotalItems = relnoteresults.TotalResults;
                 model.AddReleaseNote(relnoteresults.List);
-                if (model.Notes.Count > 1)
+                if (model.Notes.Count > 0)
                 {
                     model.Notes[0].VersionNumberBool = true;
                     var currentBool = model.Notes[0].VersionNumberBool;

@@ -152,7 +152,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
                         {
                             Success("User added successfully");
                             //security event
-                            var log = await Repository.SecurityEvents.Log((int)SecurityEventTypeValue.UserCreated, SecurityEventTypeValue.UserCreated.ToString(), "User Created", "User " + itemResult.Item.UserName + " Created", CurrentUser);
+                            var log = await Repository.SecurityEvents.Log((int)SecurityEventTypeValue.UserCreated, SecurityEventTypeValue.UserCreated.ToString(), "User Created", "User " + itemResult.Item.UserName + " Created", itemResult.Item);
                             // The event is built by Log and then saved by Create. If saving the
                             // event fails, the user still exists and the redirect still happens,
                             // but the error banner is set alongside the success banner.
@@ -310,7 +310,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
                                 else
                                 {
                                     Success("The user has been updated successfully");
-                                    var log = await Repository.SecurityEvents.Log((int)SecurityEventTypeValue.UserEdited, SecurityEventTypeValue.UserEdited.ToString(), "User Edited", "User " + itemResult.Item.UserName + " Edited", CurrentUser);
+                                    var log = await Repository.SecurityEvents.Log((int)SecurityEventTypeValue.UserEdited, SecurityEventTypeValue.UserEdited.ToString(), "User Edited", "User " + itemResult.Item.UserName + " Edited", itemResult.Item);
                                     // Unlike Create, the result of saving the event is not
                                     // checked, so a failed security event log leaves no banner.
                                     var logCreate = await Repository.SecurityEvents.Create(log.Item);

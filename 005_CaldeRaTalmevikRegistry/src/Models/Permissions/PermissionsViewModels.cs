@@ -44,6 +44,11 @@ namespace CaldeRa.Talmevik.Registry.Models.Permissions
             get { return GetRoleValue(RegistryPermissionValue.WriteUsers); }
             set { SetRoleValue(RegistryPermissionValue.WriteUsers, value); }
         }
+        public bool DeleteUsers
+        {
+            get { return GetRoleValue(RegistryPermissionValue.DeleteUsers); }
+            set { SetRoleValue(RegistryPermissionValue.DeleteUsers, value); }
+        }
         public bool ReadPatients
         {
             get { return GetRoleValue(RegistryPermissionValue.ReadPatients); }

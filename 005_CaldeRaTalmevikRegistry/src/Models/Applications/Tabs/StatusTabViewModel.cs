@@ -4,8 +4,8 @@ using System.Web.Mvc;
 namespace CaldeRa.Talmevik.Registry.Models.Applications.Tabs
 {
     /// <summary>
-    /// Tab for dose, brand, monitoring frequency, diagnosis and prior use. Required: a diagnosis
-    /// and a dose make it Valid.
+    /// Tab for dose, brand, monitoring frequency, diagnosis and prior use. Required, as the facility
+    /// tab is: a diagnosis and a dose make it Valid, and it is Invalid while empty.
     /// </summary>
     public class StatusTabViewModel : ApplicationTabViewModel
     {
@@ -41,9 +41,6 @@ namespace CaldeRa.Talmevik.Registry.Models.Applications.Tabs
         {
             get
             {
-                if (!DailyDose.HasValue && !Brand.HasValue && !MonitoringFrequency.HasValue && !PrimaryDiagnosis.HasValue && !ClozapineHistory.HasValue)
-                    return TabStatus.NoData;
-
                 return (PrimaryDiagnosis.HasValue && DailyDose.HasValue) ? TabStatus.Valid : TabStatus.Invalid;
             }
         }

@@ -46,7 +46,8 @@ namespace CaldeRa.Talmevik.Registry.Models.Patients.ClozapineTreatments
 
         /// <summary>
         /// Builds a treatment holding only the editable fields; related records carry just a value
-        /// or Id, and patient, prescriber, facility, start date and diagnosis stay unset.
+        /// or Id, and patient, facility and diagnosis stay unset. The start date is taken for a new
+        /// treatment; Update leaves the stored one.
         /// </summary>
         internal ClozapineTreatment ToClozapineTreatment()
         {
@@ -70,6 +71,11 @@ namespace CaldeRa.Talmevik.Registry.Models.Patients.ClozapineTreatments
                 // No stop code (0) stays null: a new StopCode with Id 0 would be inserted as a blank row on create.
                 StopCode = this.StopCodeId > 0 ? new StopCode { Id = this.StopCodeId } : null
             };
+
+            if (DateTime.TryParse(this.StartDate, out var startDate))
+            {
+                reg.StartDate = startDate;
+            }
 
             // A blank or unparseable stop date leaves StopDate at its default instead of throwing;
             // parsing uses the current culture.
