@@ -168,7 +168,7 @@ namespace Registry.Tests
 
         private static T Model<T>(ActionResult result)
         {
-            return Assert.IsType<T>(Assert.IsType<ViewResult>(result).Model);
+            return Assert.IsType<T>(View(result));
         }
     }
 }
