@@ -9,7 +9,7 @@ namespace NHapi.Model.V24.Segment {
 		* Creates a Z2B (HIS dept code) segment object that belongs to the given message
 		* and to the default HL7 model version (2.4). 
 		*/
-		public Z2B() : base(null,null){
+		public Z2B() : this(null,null){
 		}
 
 		public Z2B(IGroup parent, NHapi.Base.Parser.IModelClassFactory factory) : base(parent, factory){
