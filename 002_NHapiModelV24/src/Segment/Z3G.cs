@@ -75,16 +75,16 @@ namespace NHapi.Model.V24.Segment
 				this.add(typeof(NHapi.Model.V24.Datatype.NM), false, 1, 4, new Object[]{ message}, "周期内次数");
 				this.add(typeof(NHapi.Model.V24.Datatype.NM), false, 1, 4, new Object[]{ message}, "间隔天数");
 				this.add(typeof(NHapi.Model.V24.Datatype.NM), false, 1, 1, new Object[]{ message}, "星期标志");
-				this.add(typeof(NHapi.Model.V24.Datatype.NM), false, 1, 50, new Object[]{ message}, "执行日期");
-				this.add(typeof(NHapi.Model.V24.Datatype.TM), false, 1, 5, new Object[]{ message}, "执行时间点");
+				this.add(typeof(NHapi.Model.V24.Datatype.NM), false, 0, 50, new Object[]{ message}, "执行日期");
+				this.add(typeof(NHapi.Model.V24.Datatype.TM), false, 0, 5, new Object[]{ message}, "执行时间点");
 				// 作废标志 is required and one character long, as are the 门诊 and 住院 flags that follow,
 				// so these flags are held as single-digit numbers.
 				this.add(typeof(NHapi.Model.V24.Datatype.NM), true, 1, 1, new Object[]{ message}, "作废标志");
 				this.add(typeof(NHapi.Model.V24.Datatype.SI), false, 1, 6, new Object[]{ message}, "顺序号");
 				this.add(typeof(NHapi.Model.V24.Datatype.NM), false, 1, 1, new Object[]{ message}, "门诊使用标志");
 				this.add(typeof(NHapi.Model.V24.Datatype.NM), false, 1, 1, new Object[]{ message}, "住院使用标志");
-				// Maximum repetitions of 0 lets 输入码 repeat without limit, unlike every other field
-				// here, which allows at most one.
+				// Maximum repetitions of 0 lets 输入码 repeat without limit, as 执行日期 and 执行时间点 do;
+				// every other field here allows at most one.
 				this.add(typeof(NHapi.Model.V24.Datatype.CE), false, 0, 100, new Object[]{ message}, "输入码");
 				this.add(typeof(NHapi.Model.V24.Datatype.NM), false, 1, 1, new Object[]{ message}, "频次类型");
 				this.add(typeof(NHapi.Model.V24.Datatype.XCN), false, 1, 20, new Object[]{ message}, "修改人");
@@ -470,7 +470,7 @@ namespace NHapi.Model.V24.Segment
 		public NHapi.Model.V24.Datatype.CE GetShuRuMa(int rep) { 
 			NHapi.Model.V24.Datatype.CE ret = null;
 			try {
-				// 输入码 is the only field registered as unbounded, so any non-negative rep up to the
+				// 输入码 is registered as unbounded, so any non-negative rep up to the
 				// current count is accepted by the registration.
 				ret = (NHapi.Model.V24.Datatype.CE)this.GetField(15, rep);
 			} catch (Exception e) {
