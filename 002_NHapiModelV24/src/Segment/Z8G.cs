@@ -331,7 +331,7 @@ namespace NHapi.Model.V24.Segment
                CE ret = null;
                try
                {
-                  ret = (CE)this.GetField(9, 0);
+                  ret = (CE)this.GetField(3, 0);
                }
                catch(HL7Exception e)
                {
