@@ -48,7 +48,7 @@ this.add(typeof(ST), false, 1, 10, new Object[]{ message }, "大类");
 // flag fields.
 this.add(typeof(NM), false, 1, 1, new Object[]{ message }, "门诊使用标志");
 this.add(typeof(NM), false, 1, 1, new Object[]{ message }, "住院使用标志");
-this.add(typeof(CE), false, 1, 100, new Object[]{ message }, "输入码");
+this.add(typeof(CE), false, 0, 100, new Object[]{ message }, "输入码");
 // A length of 4 allows at most four characters here, for example "9999".
 this.add(typeof(NM), false, 1, 4, new Object[]{ message }, "有效期");
 this.add(typeof(NM), false, 1, 1, new Object[]{ message }, "作废标志");
