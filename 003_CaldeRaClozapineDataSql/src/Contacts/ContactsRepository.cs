@@ -162,7 +162,7 @@ namespace CaldeRa.Clozapine.Data.Sql.Contacts
                 }
                
             };
-            var result = ReadPage(page, pageSize, ListSortDirection.Ascending);
+            var result = ReadPage(page, pageSize, sortDir);
             // Clearing the filter sends the next list read back to the default query in
             // GetBaseListQuery. Without this, one search's filter would carry into later
             // unfiltered reads on the same repository instance.
@@ -285,8 +285,8 @@ namespace CaldeRa.Clozapine.Data.Sql.Contacts
             // values. A change to just one of them skips it.
             if (original.ContactName.Last != item.ContactName.Last && original.ContactName.First != item.ContactName.First)
             {
-                // Matches on last name alone, with exact equality.
-                if (await dbSet.AnyAsync(c => c.ContactName.Last == item.ContactName.Last))
+                // Matches on first and last name together, with exact equality.
+                if (await dbSet.AnyAsync(c => c.ContactName.Last == item.ContactName.Last && c.ContactName.First == item.ContactName.First && c.Id != item.Id))
                 {
                     returnResult.Message = "A Contact with this Name already exists";
                     returnResult.Success = false;
@@ -522,6 +522,7 @@ namespace CaldeRa.Clozapine.Data.Sql.Contacts
             {
                 var contactPharm = contact.ContactPharmacies.FirstOrDefault(cp => cp.Pharmacy_Id == pharmacyId && cp.Contact_Id == contactId && cp.IsDeleted);
                 contactPharm.IsDeleted = false;
+                contactPharm.IsREMSAuthorizedRepresentative = isREMSAuthorizedRepresentative;
                 returnResult = await SaveChanges(contact);
                 if (returnResult.Success)
                 {
