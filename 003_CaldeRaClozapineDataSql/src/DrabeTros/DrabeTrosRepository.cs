@@ -461,10 +461,11 @@ namespace CaldeRa.Clozapine.Data.Sql.DrabeTros
             };
             var baseQuery = GetBaseListQuery();
             returnResult.TotalResults = baseQuery.Count();
-            // Both directions read the same ordered base query.
+            // Both directions start from the same base query; descending reverses its order.
             returnResult.List = sortDirection == ListSortDirection.Ascending
                 ? baseQuery.Skip(pageSize*(page - 1)).Take(pageSize).ToList()
-                : baseQuery.Skip(pageSize*(page - 1)).Take(pageSize).ToList();
+                : baseQuery.OrderByDescending(v => v.CompleteDate).ThenBy(v => v.Created)
+                    .Skip(pageSize*(page - 1)).Take(pageSize).ToList();
             returnResult.Success = true;
             return returnResult;
         }
