@@ -751,6 +751,10 @@ namespace CaldeRa.Clozapine.Data.Sql.Facilities
                 getFacility = await this.dbSet.AsNoTracking()
                     .Include(f => f.Parent)
                     .FirstOrDefaultAsync(f => f.Id == facilityId);
+                if (getFacility == null)
+                {
+                    return allRelatedFacilities;
+                }
             }
             allRelatedFacilities.List.Add(getFacility);
             if (getFacility.Parent != null)
