@@ -66,40 +66,44 @@ namespace CaldeRa.Clozapine.Data.Sql.HL7Messages
       GetBaseListQuery();
 
       // Newest first by Recieved. Page is 1-based, so page 3 with pageSize 20 skips 40 rows.
-      // ToList runs the query here, so the filters below work in memory on this page only.
-      var query = dbSet.OrderByDescending(p => p.Recieved).Skip(pageSize * (page - 1)).Take(pageSize).ToList();
+      // The filters below run in the database before the page is taken.
+      var query = dbSet.AsQueryable();
+      var filtered = query;
+      var receivedDay = ReceivedDate.Date;
+      var nextDay = receivedDay.AddDays(1);
 
       if (!string.IsNullOrWhiteSpace(searchMessageType) || ReceivedDate != DateTime.MinValue)
       {
         if (!string.IsNullOrWhiteSpace(searchMessageType))
         {
           // Upper-casing both sides makes the content match case-insensitive.
-          returnValue.List = query.Where(p => p.Content.ToUpper().Contains(searchMessageType.ToUpper())).ToList();
+          filtered = query.Where(p => p.Content.ToUpper().Contains(searchMessageType.ToUpper()));
         }
 
         if (ReceivedDate.ToShortDateString() != DateTime.MinValue.ToShortDateString())
         {
-          returnValue.List = query.Where(p => p.Recieved.Equals(ReceivedDate)).ToList();
+          filtered = query.Where(p => p.Recieved >= receivedDay && p.Recieved < nextDay);
         }
 
         // When both a text and a date are given, this result replaces the two single-filter lists
         // set above.
         if (ReceivedDate != DateTime.MinValue && !string.IsNullOrWhiteSpace(searchMessageType))
         {
-          returnValue.List = query.Where(p => p.Recieved.Equals(ReceivedDate) && p.Content.ToUpper().Contains(searchMessageType.ToUpper())).ToList();
+          filtered = query.Where(p => p.Recieved >= receivedDay && p.Recieved < nextDay && p.Content.ToUpper().Contains(searchMessageType.ToUpper()));
         }
       }
       else if (sortDirection == ListSortDirection.Ascending)
       {
-        returnValue.List = query;
+        filtered = query;
       }
       else
       {
-        returnValue.List = query;
+        filtered = query;
       }
 
-      // This counts the returned list, not every row in the table.
-      returnValue.TotalResults = returnValue.List.Count();
+      // This counts every row matching the filters, not just the returned page.
+      returnValue.TotalResults = filtered.Count();
+      returnValue.List = filtered.OrderByDescending(p => p.Recieved).Skip(pageSize * (page - 1)).Take(pageSize).ToList();
 
       returnValue.Success = true;
 
