@@ -212,7 +212,7 @@ namespace CaldeRa.Clozapine.Data.Sql
             returnResult.Item.Logged = DateTime.UtcNow;
             returnResult.Item.EventDetails = eventDetails;
             returnResult.Item.SecurityEventType = securityEvent;
-            returnResult.Item.ActingUser = this.context.CurrentUser;
+            returnResult.Item.ActingUser = this.context.CurrentUser == null ? null : await this.context.RegistryUsers.FindAsync(this.context.CurrentUser.Id);
             returnResult.Item.TargetUser = user;
 
             return returnResult;
