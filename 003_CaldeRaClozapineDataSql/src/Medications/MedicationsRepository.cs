@@ -146,9 +146,9 @@ namespace CaldeRa.Clozapine.Data.Sql.Medications
 
         private async Task<Medication> GetAttachedOriginal(Medication item)
         {
-            Medication returnValue = new Medication();
-            // Only a positive Id triggers a lookup. Otherwise a new, unsaved Medication is
-            // returned rather than null. A positive Id with no match returns null.
+            Medication returnValue = null;
+            // Only a positive Id triggers a lookup. Otherwise null is returned. A positive Id
+            // with no match returns null.
             if (item != null && item.Id > 0)
             {
                 // The original is loaded with tracking, so the property assignments in Update are
