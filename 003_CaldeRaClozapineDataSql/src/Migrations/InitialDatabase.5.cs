@@ -36,7 +36,7 @@ namespace CaldeRa.Clozapine.Data.Sql.Migrations
                         CreateUserSecurityId = c.String(nullable: false),
                         ModifyDateTime = c.DateTime(nullable: false, precision: 7, storeType: "datetime2"),
                         ModifyUserSecurityId = c.String(nullable: false),
-                        RowVersionId = c.Int(nullable: false),
+                        RowVersionId = c.Int(nullable: false, defaultValue: 0),
                     })
                 .PrimaryKey(t => t.MedicationOrderId);
             
@@ -649,13 +649,12 @@ namespace CaldeRa.Clozapine.Data.Sql.Migrations
             DropTable("dbo.MedicationOrder");
         }
         
-        System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata.Current
+        string System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata.Target
         {
-            get { return Resources.GetObject("201905020038031_InitialDatabase.CurrentModel") as System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata; }
-            set { Resources.SetObject("201905020038031_InitialDatabase.CurrentModel", value); }
+            get { return Resources.GetString("201905020038031_InitialDatabase.CurrentModel"); }
         }
         
-        System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata.Source
+        string System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata.Source
         {
             get { return null; }
         }
