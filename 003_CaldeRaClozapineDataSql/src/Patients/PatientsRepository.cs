@@ -565,12 +565,12 @@ namespace CaldeRa.Clozapine.Data.Sql.Patients
 
         /// <summary>
         /// Returns a tracked patient with the references Update may change, so editing it and
-        /// saving writes an update. For an Id of 0 or less it returns an empty new Patient, not
-        /// null; for an unknown positive Id it returns null.
+        /// saving writes an update. For an Id of 0 or less, or an unknown positive Id, it
+        /// returns null.
         /// </summary>
         private async Task<Patient> GetAttachedOriginal(int id)
         {
-            var original = new Patient();
+            Patient original = null;
 
             if (id > 0)
             {
