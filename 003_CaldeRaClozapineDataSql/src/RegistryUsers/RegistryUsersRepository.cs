@@ -221,6 +221,14 @@ namespace CaldeRa.Clozapine.Data.Sql.RegistryUsers
                     item.PhoneNumber = foundPhoneNumber;
                 }
             }
+            if (currentUser.Id == item.Id && !ReferenceEquals(currentUser, item))
+            {
+                context.Entry(currentUser).State = EntityState.Detached;
+                if (item.PhoneNumber != null && ReferenceEquals(item.PhoneNumber.LastModifiedBy, currentUser))
+                {
+                    item.PhoneNumber.LastModifiedBy = item;
+                }
+            }
             // Marks every scalar property of the user as changed, so all fields from the caller
             // overwrite the stored row.
             context.Entry(item).State = EntityState.Modified;
@@ -313,15 +321,15 @@ namespace CaldeRa.Clozapine.Data.Sql.RegistryUsers
             }
             else 
             {
-                // Sorting by role name takes the first role, so a user with no roles throws during
-                // sorting. RegistryUser.Roles is not included here.
-                sortKey = user => user.RegistryUser.Roles.First().RoleName;
+                // Sorting by role name takes the first role; a user with no roles sorts with a
+                // null key.
+                sortKey = user => user.RegistryUser.Roles.FirstOrDefault()?.RoleName;
             }
 
             returnResult.Page = page;
             returnResult.PageSize = pageSize;
             var baseQ = context.FacilityRegistryUsers.AsNoTracking().Include(p => p.Facility)
-                .Include(p => p.RegistryUser)
+                .Include(p => p.RegistryUser).Include(p => p.RegistryUser.Roles)
                 .Where(p => p.FacilityId == facilityId && (includeInactive || p.RegistryUser.Active == true));
 
             returnResult.TotalResults = baseQ.Count();
@@ -396,7 +404,7 @@ namespace CaldeRa.Clozapine.Data.Sql.RegistryUsers
             }
             else
             {
-                sortKey = user => user.Roles.First().RoleName;
+                sortKey = user => user.Roles.FirstOrDefault()?.RoleName;
             }
 
             if (includeInactive)
@@ -418,15 +426,10 @@ namespace CaldeRa.Clozapine.Data.Sql.RegistryUsers
             var returnResult = new PagedListResult<RegistryUser>() { Page = page, PageSize = pageSize };
             var baseQ = GetBaseListQuery();
 
-            // A search only filters by user name when it parses as an integer. A blank search
-            // matches only users with a null name, and any other text applies no filter.
-            if (int.TryParse(search, out int searchInt))
+            // A non-blank search filters by user name; a blank search applies no filter.
+            if (!string.IsNullOrWhiteSpace(search))
             {
                 baseQ = baseQ.Where(f => f.UserName.Contains(search));
-            }
-            else if (string.IsNullOrWhiteSpace(search))
-            {
-                baseQ = baseQ.Where(f => f.UserName == null);
             }
 
             returnResult.TotalResults = baseQ.Count();
@@ -448,10 +451,10 @@ namespace CaldeRa.Clozapine.Data.Sql.RegistryUsers
                 baseQ = baseQ.Where(f => f.UserName.Contains(search));
             }
 
-            // The total is counted before the role filter, so it can be larger than the number of
-            // rows the pages actually show.
+            // The total is counted after the role filter, so it matches the rows the pages show.
+            baseQ = baseQ.Where(c => c.Roles.Any(p => p.RoleName == usersRoleType));
             returnResult.TotalResults = baseQ.Count();
-            returnResult.List = baseQ.Include(c => c.Roles).Include(c => c.PhoneNumber).Where(c => c.Roles.Any(p => p.RoleName == usersRoleType)).OrderBy(f => f.UserName)
+            returnResult.List = baseQ.Include(c => c.Roles).Include(c => c.PhoneNumber).OrderBy(f => f.UserName)
                 .Skip(pageSize * (page - 1)).Take(pageSize).ToList();
             returnResult.Success = true;
 
