@@ -409,6 +409,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
                     anyErrors = true;
                 }
                 else {
+                    app.Patient = createResult.Item;
                     var updateResult = await Repository.Applications.UpdatePatientId(app.Id, createResult.Item.Id);
                     if (!updateResult.Success) {
                         returnResult.Message = "The application could not be updated with the new patient";
@@ -631,6 +632,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 
         /// <summary>Check for existing Patients and Applications by SSN</summary>
         [HttpGet]
+        [RequiresPermission(ReadApplications)]
         public async Task<ActionResult> Get(string ssn) {
             var existsResult = new OperationResult();
             var returnResult = new ItemResult<PatientTabViewModel>();
