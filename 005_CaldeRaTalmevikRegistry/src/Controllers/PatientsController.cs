@@ -269,7 +269,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 			{
 				Error("Invalid patient data");
 			}
-			else
+			else if (ModelState.IsValid)
 			{
                 var patient = model.ToPatient();
 
@@ -354,6 +354,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 		/// </summary>
 		/// <param name="ssn">Last 4 SSN</param>
 		[HttpGet]
+		[Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadPatients)]
 		public async Task<ActionResult> Get(string ssn)
 		{
 			var returnResult = new ItemResult<Models.Applications.Tabs.PatientTabViewModel>();
@@ -376,6 +377,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
 		/// <param name="id">The patient id</param>
 		/// <returns>ItemResult object with patient data</returns>
 		[HttpGet]
+		[Filters.RequiresPermission(Data.Common.RegistryPermissions.RegistryPermissionValue.ReadPatients)]
 		public async Task<ActionResult> GetById(int id)
 		{
 			var returnResult = new ItemResult<Models.Applications.Tabs.PatientTabViewModel>();
