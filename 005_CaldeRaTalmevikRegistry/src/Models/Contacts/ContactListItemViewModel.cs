@@ -107,12 +107,15 @@ namespace CaldeRa.Talmevik.Registry.Models.Contacts
                     if (item.Number != null)
                     {
                         // Assumes at least 10 stored digits, for example 5551234567 becomes (555)
-                        // 123-4567; shorter numbers throw. This also rewrites Number on the source
+                        // 123-4567; shorter numbers are shown as stored. This also rewrites Number on the source
                         // object, so a second pass would read the formatted text.
-                        string areacode = item.Number.Substring(0, 3);
-                        string prefix = item.Number.Substring(3, 3);
-                        string suffix = item.Number.Substring(6, 4);
-                        item.Number = string.Format("({0}) {1}-{2}", areacode, prefix, suffix);
+                        if (item.Number.Length >= 10)
+                        {
+                            string areacode = item.Number.Substring(0, 3);
+                            string prefix = item.Number.Substring(3, 3);
+                            string suffix = item.Number.Substring(6, 4);
+                            item.Number = string.Format("({0}) {1}-{2}", areacode, prefix, suffix);
+                        }
                         PhoneNumbers.Add(string.Format("{0} - {1}", item.PhoneNumberType.Description, item.Number));
                     }
                 }
