@@ -82,6 +82,7 @@ namespace Registry.Tests
             var details = (LogEntryDetailsViewModel)View(await Open(new LogEntriesController(), "Details").Details(entry.Id));
             Assert.Contains("HL7MessagesController.Details", details.ExceptionDetails);
             Assert.Equal(entry.Logged, details.Logged);
+            Assert.Equal(entry.Message, details.Message);
         }
 
         [Fact]

@@ -27,6 +27,7 @@ namespace CaldeRa.Talmevik.Registry.Models.LogEntries
             Url = entry.Url;
             User = entry.User;
             Method = entry.Method;
+            Message = entry.Message;
             // Elapsed is shown as text with its unit, so an entry value of 42 becomes "42 ms".
             Elapsed = string.Format("{0} ms", entry.Elapsed);
             ResultData = entry.ResultData;
@@ -58,8 +59,7 @@ namespace CaldeRa.Talmevik.Registry.Models.LogEntries
         public string Method { get; set; }
 
         /// <summary>
-        /// Message is not filled from the entry by this constructor, so it stays null unless set
-        /// elsewhere.
+        /// Message is filled from the entry by the constructor that takes a LogEntry.
         /// </summary>
         public string Message { get; set; }
 
