@@ -207,11 +207,10 @@ namespace CaldeRa.Talmevik.Registry.Models.Patients
             item.Ethnicity = Ethnicity;
             item.RemsId = RemsId == null ? null : RemsId.Trim();
 
-            // Dashes are removed so storage holds bare digits; a space-separated SSN keeps its
-            // spaces.
+            // Dashes and spaces are removed so storage holds bare digits.
             if (!string.IsNullOrWhiteSpace(Ssn))
             {
-                item.Ssn = Ssn.Replace("-", "");
+                item.Ssn = Ssn.Replace("-", "").Replace(" ", "");
             }
                         
             item.ZipCode = ZipCode == null ? null : ZipCode.Trim();
