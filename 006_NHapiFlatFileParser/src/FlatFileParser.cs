@@ -114,9 +114,8 @@ namespace NHapi.FlatFile.Parser
                     {
                         case "MSG_HDR":
                             // MSH-1 and MSH-2 are fixed to the standard separators because the
-                            // flat file carries none of its own. MSH-9 is always set to "ORU",
-                            // even for an acknowledgement, and flat field 2 is not copied; it is
-                            // only used by GetStructure.
+                            // flat file carries none of its own. MSH-9 takes the message type
+                            // from flat field 2, which GetStructure also reads.
                             terser.getSegment("MSH");
                             terser.Set("/MSH-1", "|");
                             terser.Set("/MSH-2", "^~\\&");
@@ -128,7 +127,7 @@ namespace NHapi.FlatFile.Parser
                             terser.Set("/MSH-5", fields[5]);
                             terser.Set("/MSH-6", fields[6]);
                             terser.Set("/MSH-7", fields[7]);
-                            terser.Set("/MSH-9", "ORU");
+                            terser.Set("/MSH-9", fields[2]);
                             terser.Set("/MSH-10", fields[8]);
                             terser.Set("/MSH-11", fields[9]);
                             terser.Set("/MSH-12", fields[10]);
@@ -180,11 +179,12 @@ namespace NHapi.FlatFile.Parser
                             terser.Set("/PATIENT_RESULT/ORDER_OBSERVATION/OBSERVATION(" + obxCounter + ")/OBX-4-2", fields[6]);
                             terser.Set("/PATIENT_RESULT/ORDER_OBSERVATION/OBSERVATION(" + obxCounter + ")/OBX-5", fields[7]);
                             obxCounter++;
+                            nteCounter = 0;
                             break;
                         case "NTS_COM":
-                            // Notes attach to the most recent observation (obxCounter - 1), but
-                            // nteCounter is never reset, so a second observation's first note
-                            // lands at a higher NTE index. A note before any observation addresses
+                            // Notes attach to the most recent observation (obxCounter - 1), and
+                            // nteCounter restarts at zero for each observation. A note before any
+                            // observation addresses
                             // OBSERVATION(-1).
                             terser.Set("/PATIENT_RESULT/ORDER_OBSERVATION/OBSERVATION(" + (obxCounter - 1) + ")/NTE(" + nteCounter + ")-1", "1");
                             terser.Set("/PATIENT_RESULT/ORDER_OBSERVATION/OBSERVATION(" + (obxCounter - 1) + ")/NTE(" + nteCounter + ")-2", fields[1]);
@@ -223,9 +223,9 @@ namespace NHapi.FlatFile.Parser
         {
             // iterate through the fields in the source 
             int fieldNumAdjust = 0;
-            // Delimiters are not kept here, so consecutive pipes collapse. Later values then shift
-            // into earlier fields instead of leaving empties.
-            String[] fields = Split(segment, "|", false);
+            // Delimiters are kept here so that an empty field between pipes yields null and
+            // later values stay in their own fields.
+            String[] fields = Split(segment, "|", true);
             for (int fieldNum = 1; fieldNum < fields.Length; fieldNum++)
             {
                 try

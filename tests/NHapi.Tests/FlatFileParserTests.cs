@@ -52,6 +52,7 @@ namespace NHapi.Tests
         {
             Terser terser = new Terser(new FlatFileParser().Parse(Ack));
 
+            Assert.Equal("ACK", Get(terser, "/MSH", 9));
             Assert.Equal("AE", Get(terser, "/MSA", 1));
             Assert.Equal("MSG00042", Get(terser, "/MSA", 2));
             Assert.Equal("OBX", Get(terser, "/ERR", 1, 1));
@@ -64,11 +65,12 @@ namespace NHapi.Tests
         {
             MFN_Z2I_Nofification group = new MFN_Z2I_Nofification(null, null);
 
-            new FlatFileParser().Parse(group.Z2I, "Z2I|K07|Ward seven");
+            new FlatFileParser().Parse(group.Z2I, "Z2I|K07||1");
 
             Assert.Same(group, group.Z2I.ParentStructure);
             Assert.Equal("K07", group.Z2I.ID.Value);
-            Assert.Equal("Ward seven", group.Z2I.MingCheng.Value);
+            Assert.Null(group.Z2I.MingCheng.Value);
+            Assert.Equal("1", group.Z2I.ZuoFeiBiaoZi.Value);
         }
 
         [Fact]
@@ -100,8 +102,7 @@ namespace NHapi.Tests
 
             Assert.Equal(2, observations.Length);
             Assert.Equal(new[] { "Within reference range" }, Comments((AbstractGroup)observations[0]));
-            // The note counter runs on across observations, so the second one's notes sit at NTE(1) and NTE(2).
-            Assert.Equal(new[] { null, "Repeat in 7 days", "Reviewed by Dr Brown" }, Comments((AbstractGroup)observations[1]));
+            Assert.Equal(new[] { "Repeat in 7 days", "Reviewed by Dr Brown" }, Comments((AbstractGroup)observations[1]));
         }
 
         private static string[] Comments(AbstractGroup observation)
