@@ -263,7 +263,7 @@ namespace CaldeRa.Clozapine.Data.Sql.Contacts
         /// </summary>
         private async Task<Contact> GetAttachedOriginal(int id)
         {
-            var ctx = new Contact();
+            Contact ctx = null;
             if(id > 0)
                 ctx = await dbSet.Include(p => p.ContactType)
                     .Include(p => p.CreatedBy)

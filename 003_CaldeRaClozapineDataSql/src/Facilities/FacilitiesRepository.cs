@@ -224,8 +224,7 @@ namespace CaldeRa.Clozapine.Data.Sql.Facilities
             var returnResult = new ItemResult<Facility>();
             OperationResult validationResult;
 
-            // Returns null only when no row has that Id. An Id of 0 or less yields an empty
-            // Facility, which passes this check.
+            // Returns null when no row has that Id, or for an Id of 0 or less.
             Facility original = await GetAttachedOriginal(item);
             if (original == null)
             {
@@ -401,11 +400,11 @@ namespace CaldeRa.Clozapine.Data.Sql.Facilities
 
         /// <summary>
         /// Loads the tracked site with every navigation that Update and the DEA methods change. An
-        /// Id of 0 or less skips the query and returns an empty Facility.
+        /// Id of 0 or less skips the query and returns null.
         /// </summary>
         private async Task<Facility> GetAttachedOriginal(Facility item)
         {
-            var returnVal = new Facility();
+            Facility returnVal = null;
             if (item != null && item.Id > 0)
             {
                 returnVal = await this.dbSet
@@ -422,7 +421,7 @@ namespace CaldeRa.Clozapine.Data.Sql.Facilities
 
         private async Task<Facility> GetAttachedOriginal(int facilityId)
         {
-            var returnVal = new Facility();
+            Facility returnVal = null;
             if (facilityId > 0)
             {
                 returnVal = await this.dbSet

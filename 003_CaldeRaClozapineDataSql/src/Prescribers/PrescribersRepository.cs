@@ -84,9 +84,8 @@ namespace CaldeRa.Clozapine.Data.Sql.Prescribers
                 returnResult.Message = "Invalid prescriber";
                 return returnResult;
             }
-            // GetAttachedOriginal returns an empty new Prescriber for an id of 0 or below, not
-            // null. That case passes this check, so only an id above 0 that does not exist fails
-            // here.
+            // GetAttachedOriginal returns null for an id of 0 or below and for an id that does not
+            // exist, so both fail here.
             Prescriber original = await GetAttachedOriginal(item.Id);
             if (original == null)
             {
@@ -582,9 +581,8 @@ namespace CaldeRa.Clozapine.Data.Sql.Prescribers
         /// </summary>
         private async Task<Prescriber> GetAttachedOriginal(int id)
         {
-            var attachedItem = new Prescriber();
-            // For an id of 0 or below, an empty detached Prescriber is returned, not null. Callers
-            // that check only for null go on with an entity that has no Id.
+            Prescriber attachedItem = null;
+            // For an id of 0 or below, null is returned.
             if (id > 0)
             {
                 attachedItem = await this.dbSet

@@ -176,9 +176,8 @@ namespace CaldeRa.Clozapine.Data.Sql.Prescriptions
 
         private async Task<Prescription> GetAttachedOriginal(Prescription item)
         {
-            var original = new Prescription();
-            // A query is made only for a positive id; otherwise the new empty Prescription is
-            // returned.
+            Prescription original = null;
+            // A query is made only for a positive id; otherwise null is returned.
             if (item != null && item.Id > 0)
                 original = await dbSet.Include(m => m.CreatedBy)
                     .Include(m => m.LastModifiedBy).Include(m => m.Medication)

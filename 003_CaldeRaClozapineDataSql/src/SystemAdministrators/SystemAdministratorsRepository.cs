@@ -47,8 +47,7 @@ namespace CaldeRa.Clozapine.Data.Sql.SystemAdministrators
         public override async Task<ItemResult<SystemAdministrator>> Update(SystemAdministrator item)
         {
             var returnResult = new ItemResult<SystemAdministrator>();
-            // A null item or an id of zero or less yields an unsaved new instance, not null, so
-            // the null check below only catches ids with no matching row.
+            // A null item, an id of zero or less and an id with no matching row all yield null.
             var original = await GetAttachedOriginal(item);
 
             if (original == null)
@@ -125,7 +124,7 @@ namespace CaldeRa.Clozapine.Data.Sql.SystemAdministrators
 
         private async Task<SystemAdministrator> GetAttachedOriginal(SystemAdministrator item)
         {
-            SystemAdministrator dbItem = new SystemAdministrator();
+            SystemAdministrator dbItem = null;
             if (item != null && item.Id > 0)
                 dbItem = await dbSet.Include(m => m.LastModifiedBy).FirstOrDefaultAsync(f => f.Id == item.Id);
 

@@ -312,10 +312,10 @@ namespace CaldeRa.Clozapine.Data.Sql.TestResults
 
         private async Task<TestResult> GetAttachedOriginal(TestResult item)
         {
-            var original = new TestResult();
+            TestResult original = null;
 
             // Only positive ids are looked up. A null item, or one with a non-positive id, returns
-            // a new empty TestResult rather than null.
+            // null.
             if (item != null && item.Id > 0)
             {
                 // The lookup is tracked, not AsNoTracking, so changes made to the returned entity
