@@ -24,7 +24,7 @@ public class Z9A : AbstractSegment {
    /**
    * Creates a Z9A (成分 (组套) 项目数据) segment object that belongs to no message.
    */
-   public Z9A() : base(null, null) {
+   public Z9A() : this(null, null) {
    }
    
    public Z9A(IGroup parent, IModelClassFactory factory) : base(parent, factory){

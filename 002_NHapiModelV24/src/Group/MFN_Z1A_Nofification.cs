@@ -17,7 +17,7 @@ public class MFN_Z1A_Nofification:AbstractGroup {
 	/** 
 	* Creates a new MFN_Z1A_Nofification Group.
 	*/
-	public MFN_Z1A_Nofification() : base(null,null){
+	public MFN_Z1A_Nofification() : this(null,null){
 	}
 
 	public MFN_Z1A_Nofification(IGroup parent, NHapi.Base.Parser.IModelClassFactory factory):base(parent, factory){

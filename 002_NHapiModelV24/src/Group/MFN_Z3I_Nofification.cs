@@ -16,7 +16,7 @@ public class MFN_Z3I_Nofification:AbstractGroup {
 	/** 
 	* Creates a new MFN_Z3I_Nofification Group.
 	*/
-	public MFN_Z3I_Nofification() : base(null,null){
+	public MFN_Z3I_Nofification() : this(null,null){
 	}
 
 	public MFN_Z3I_Nofification(IGroup parent, NHapi.Base.Parser.IModelClassFactory factory):base(parent, factory){

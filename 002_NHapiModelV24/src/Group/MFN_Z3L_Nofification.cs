@@ -16,7 +16,7 @@ public class MFN_Z3L_Nofification:AbstractGroup {
 	/** 
 	* Creates a new MFN_Z3L_Nofification Group.
 	*/
-	public MFN_Z3L_Nofification() : base(null,null){
+	public MFN_Z3L_Nofification() : this(null,null){
 	}
 
 	public MFN_Z3L_Nofification(IGroup parent, NHapi.Base.Parser.IModelClassFactory factory):base(parent, factory){

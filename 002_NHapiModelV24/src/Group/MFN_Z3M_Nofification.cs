@@ -17,7 +17,7 @@ public class MFN_Z3M_Nofification:AbstractGroup {
 	/** 
 	* Creates a new MFN_Z3M_Nofification Group.
 	*/
-	public MFN_Z3M_Nofification() : base(null,null){
+	public MFN_Z3M_Nofification() : this(null,null){
 	}
 
 	public MFN_Z3M_Nofification(IGroup parent, NHapi.Base.Parser.IModelClassFactory factory):base(parent, factory){

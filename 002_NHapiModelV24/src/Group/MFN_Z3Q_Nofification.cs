@@ -17,7 +17,7 @@ public class MFN_Z3Q_Nofification:AbstractGroup {
 	/** 
 	* Creates a new MFN_Z3Q_Nofification Group.
 	*/
-	public MFN_Z3Q_Nofification() : base(null,null){
+	public MFN_Z3Q_Nofification() : this(null,null){
 	}
 
 	public MFN_Z3Q_Nofification(IGroup parent, NHapi.Base.Parser.IModelClassFactory factory):base(parent, factory){

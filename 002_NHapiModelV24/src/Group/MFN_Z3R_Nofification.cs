@@ -16,7 +16,7 @@ public class MFN_Z3R_Nofification:AbstractGroup {
 	/** 
 	* Creates a new MFN_Z3R_Nofification Group.
 	*/
-	public MFN_Z3R_Nofification() : base(null,null){
+	public MFN_Z3R_Nofification() : this(null,null){
 	}
 
 	public MFN_Z3R_Nofification(IGroup parent, NHapi.Base.Parser.IModelClassFactory factory):base(parent, factory){

@@ -16,7 +16,7 @@ namespace NHapi.Model.V24.Segment
         /// Initializes a new instance of the Z1A class without a parent.
         /// It is unlikely that you will want to use this constructor.
         /// </summary>
-        public Z1A():base(null, null){}
+        public Z1A():this(null, null){}
         /// <summary>
         /// Initializes a new instance of the Z1A class with a parent.
         /// It is unlikely that you will want to use this constructor.

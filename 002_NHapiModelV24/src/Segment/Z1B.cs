@@ -26,7 +26,7 @@ namespace NHapi.Model.V24.Segment {
 		/// Creates a new Z1B (民族代码 %BLOCK%) segment object that belongs to the given 
 		/// message.
 		///</summary>
-		public Z1B() : base(null, null) {}
+		public Z1B() : this(null, null) {}
 		/// <summary>
 		/// Fields are registered in call order, so the first add becomes field 1 and the last
 		/// becomes field 11. Reordering these calls renumbers the fields and breaks every getter

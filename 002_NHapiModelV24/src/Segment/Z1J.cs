@@ -26,7 +26,7 @@ namespace NHapi.Model.V24.Segment {
 		/// Creates a new Z1J (权限代码 %BLOCK%) segment object that belongs to the given 
 		/// message.
 		///</summary>
-		public Z1J() : base(null, null) {}
+		public Z1J() : this(null, null) {}
 		/// <summary>
 		/// Fields are registered in call order, so field numbers run from 1 to 11. The getters
 		/// depend on this order, so keep the calls aligned with them.

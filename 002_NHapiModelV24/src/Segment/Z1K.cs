@@ -24,7 +24,7 @@ namespace NHapi.Model.V24.Segment {
 		* Creates a Z1K (医疗服务项目, 手术与操作) segment object that belongs to the given 
 		* message. 
 		*/
-		public Z1K() : base(null, null) {	
+		public Z1K() : this(null, null) {	
 		}
 		public Z1K(IGroup parent, IModelClassFactory factory) : base(parent, factory){
 		   IMessage message = Message;

@@ -25,7 +25,7 @@ public class Z2A : AbstractSegment {
 	/** 
 	* Creates a new Z2A segment
 	*/
-	public Z2A() : base(null,null) {}
+	public Z2A() : this(null,null) {}
 
 	/** 
 	* Creates a new Z2A segment

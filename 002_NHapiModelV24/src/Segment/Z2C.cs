@@ -22,10 +22,10 @@ namespace NHapi.Model.V24.Segment
 	[Serializable]
 	public class Z2C : AbstractSegment {
 		/// <summary>
-		/// Parameterless constructor passes no parent group and no model class factory, so no
-		/// fields are registered here; the field accessors assume the other constructor was used.
+		/// Parameterless constructor passes no parent group and no model class factory to the
+		/// other constructor, which registers the fields.
 		/// </summary>
-		public Z2C() : base(null,null) {
+		public Z2C() : this(null,null) {
 		}
 
 		public Z2C(IGroup parent, IModelClassFactory factory) : base(parent, factory) {

@@ -17,9 +17,9 @@ namespace NHapi.Model.V24.Segment
 	[Serializable]
 	public class Z2D : AbstractSegment {
 		/// <summary>
-		/// Parameterless constructor has no parent or factory and registers no fields.
+		/// Parameterless constructor has no parent or factory; the other one registers the fields.
 		/// </summary>
-		public Z2D() : base(null,null) {
+		public Z2D() : this(null,null) {
 		}
 
 		public Z2D(IGroup parent, IModelClassFactory factory) : base(parent, factory) {

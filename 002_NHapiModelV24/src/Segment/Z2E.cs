@@ -29,7 +29,7 @@ namespace NHapi.Model.V24.Segment
 		/** 
 		* Creates a new Z2E message segment object that belongs to no message.
 		*/
-		public Z2E() : base(null, null)
+		public Z2E() : this(null, null)
 		{
 		}
 
@@ -42,8 +42,7 @@ namespace NHapi.Model.V24.Segment
 		public Z2E(IGroup parent, IModelClassFactory factory) : base(parent, factory)
 		{
 			// Message is read from the parent passed to the base constructor; with the
-			// parameterless constructor no fields are registered, so every field getter on such an
-			// instance fails.
+			// parameterless constructor it is null.
 			IMessage msg = Message;
 			   try {
 			      

@@ -20,7 +20,7 @@ public class Z2F : AbstractSegment {
 	/** 
 	* Creates a new Z2F segment
 	*/ 
-	public Z2F() : base(null, null){
+	public Z2F() : this(null, null){
 	}
 
 	/// <summary>

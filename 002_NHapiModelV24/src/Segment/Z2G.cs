@@ -26,7 +26,7 @@ namespace NHapi.Model.V24.Segment
         /// <summary>
         /// Initializes a new instance of the Z2G class
         /// </summary>
-        public Z2G() : base(null, null)
+        public Z2G() : this(null, null)
         {
         }
         ///<summary>

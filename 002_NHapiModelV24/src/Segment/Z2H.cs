@@ -14,10 +14,10 @@ using NHapi.Base.Log;
 [Serializable]
 public class Z2H : HL7.Model.AbstractSegment {
 	/// <summary>
-	/// This constructor registers no fields; only the constructor taking a parent and factory sets
-	/// up Z2H.1 to Z2H.9.
+	/// This constructor passes no parent; the constructor taking a parent and factory sets up
+	/// Z2H.1 to Z2H.9.
 	/// </summary>
-	public Z2H() : base(null, null) {
+	public Z2H() : this(null, null) {
 	}
 
 	public Z2H(HL7.Model.IGroup parent, HL7.Parser.IModelClassFactory factory) : 

@@ -25,7 +25,7 @@ namespace NHapi.Model.V24.Segment{
         * Creates a new Z2I Segment
         */
         public Z2I() : 
-                base(null, null) {
+                this(null, null) {
         }
 
         /** 

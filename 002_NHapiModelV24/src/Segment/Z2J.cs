@@ -25,7 +25,7 @@ namespace NHapi.Model.V24.Segment{
         * Creates a new Z2J Segment
         */
         public Z2J() : 
-                base(null, null) {
+                this(null, null) {
         }
 
         /** 

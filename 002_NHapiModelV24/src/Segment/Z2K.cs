@@ -15,7 +15,7 @@ namespace NHapi.Model.V24.Segment
 		/// Built with no parent and no factory, so no message is available to the field types.
 		/// </summary>
 		public Z2K() : 
-				base(null,null) {
+				this(null,null) {
 		}
 		/// <summary>
 		/// Fields 1, 2, 3, 5 and 6 are required. The rest are optional, and every field allows one

@@ -16,7 +16,7 @@ namespace NHapi.Model.V24.Segment
 		/// hand to the field types.
 		/// </summary>
 		public Z2L() : 
-				base(null,null) {
+				this(null,null) {
 		}
 		/// <summary>
 		/// Declares the ten fields in order. Each add takes type, required flag, max repetitions,

@@ -19,7 +19,7 @@ namespace NHapi.Model.V24.Segment {
 		* Creates a Z2M (职工权限字典) segment object that belongs to the given 
 		* message. 
 		*/
-		public Z2M() : base(null, null) {	
+		public Z2M() : this(null, null) {	
 		}
 		public Z2M(IGroup parent, IModelClassFactory factory) : base(parent, factory){
 		   IMessage message = Message;

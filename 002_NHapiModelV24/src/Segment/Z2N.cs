@@ -26,7 +26,7 @@ public class Z2N : AbstractSegment {
 	/// Creates a new Z2N segment
 	///</summary>
     public Z2N() : 
-        base(null, null){
+        this(null, null){
     }
 
     /// <summary>

@@ -27,7 +27,7 @@ public class Z2O : AbstractSegment {
 	/// Creates a new Z2O segment
 	///</summary>
     public Z2O() : 
-        base(null, null){
+        this(null, null){
     }
 
     /// <summary>

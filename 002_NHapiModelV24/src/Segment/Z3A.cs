@@ -27,7 +27,7 @@ public class Z3A : AbstractSegment {
 	/** 
 	* Creates a new Z3A segment
 	*/ 
-	public Z3A() : base(null, null){
+	public Z3A() : this(null, null){
 	}
 
 	/// <summary>

@@ -31,7 +31,7 @@ namespace NHapi.Model.V24.Segment
         /// Creates a new Z3B segment
         ///</summary>
         public Z3B() : 
-                base(null, null)
+                this(null, null)
         {
 		}
 

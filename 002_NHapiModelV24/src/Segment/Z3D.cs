@@ -27,7 +27,7 @@ public class Z3D : AbstractSegment {
 	/// <summary>
 	/// Creates a Z3D segment object that belongs to no message.
 	/// </summary>
-	public Z3D() : base(null, null){
+	public Z3D() : this(null, null){
 	}
 
 	/** 

@@ -32,12 +32,11 @@ namespace NHapi.Model.V24.Segment{
     public class Z3E : AbstractSegment {
         
         /// <summary>
-        /// Builds the segment with no parent and no factory and skips every add call, so no fields
-        /// are defined. Field accessors on an instance made this way fail and rethrow as a general
-        /// Exception.
+        /// Builds the segment with no parent and no factory; the other constructor defines the
+        /// fields.
         /// </summary>
         public Z3E() : 
-                base(null,null)
+                this(null,null)
         {
         }
 

@@ -52,7 +52,7 @@ namespace NHapi.Model.V24.Segment
 		///<summary> 
 		/// Creates a new Z3G Segment object without a parent group.
 		///</summary>
-		public Z3G() : base(null, null) {
+		public Z3G() : this(null, null) {
 		}
 		///<summary> 
 		/// Creates a new Z3G Segment object that belongs to the given 

@@ -27,7 +27,7 @@ public class Z3H : AbstractSegment {
 	/// <summary>
 	/// Creates a Z3H segment object that belongs to no message.
 	/// </summary>
-	public Z3H() : base(null, null){
+	public Z3H() : this(null, null){
 	}
 
 	/** 

@@ -26,7 +26,7 @@ namespace NHapi.Model.V24.Segment
 		/** 
 		* Creates a new Z3I message segment object that belongs to no message.
 		*/
-		public Z3I() : base(null, null)
+		public Z3I() : this(null, null)
 		{
 		}
 
@@ -38,8 +38,7 @@ namespace NHapi.Model.V24.Segment
 		*/
 		public Z3I(IGroup parent, IModelClassFactory factory) : base(parent, factory)
 		{
-			// Without a parent, Message is unavailable and the fields below are never added, so
-			// the getters throw.
+			// Without a parent, Message is null and the fields below belong to no message.
 			IMessage msg = Message;
 			   try {
 			      

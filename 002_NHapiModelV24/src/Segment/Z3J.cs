@@ -32,10 +32,10 @@ public class Z3J : AbstractSegment {
 		get { return HapiLogFactory.GetHapiLog(this.GetType()); }
 	}
 	/// <summary>
-	/// Passing a null parent and factory gives a segment with no message, and no fields are
-	/// declared here.
+	/// Passing a null parent and factory gives a segment with no message; the other
+	/// constructor declares the fields.
 	/// </summary>
-	public Z3J() : base(null, null) {
+	public Z3J() : this(null, null) {
 	}
 
 	public Z3J(IGroup parent, IModelClassFactory factory)

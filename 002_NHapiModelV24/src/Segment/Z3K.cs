@@ -30,9 +30,9 @@ public class Z3K : AbstractSegment {
 		get { return HapiLogFactory.GetHapiLog(this.GetType()); }
 	}
 	/// <summary>
-	/// With a null parent and factory, no message is attached and no fields are declared.
+	/// With a null parent and factory, no message is attached; the fields are still declared.
 	/// </summary>
-	public Z3K() : base(null, null) {
+	public Z3K() : this(null, null) {
 	}
 
 	public Z3K(IGroup parent, IModelClassFactory factory)

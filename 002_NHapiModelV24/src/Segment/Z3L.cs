@@ -25,7 +25,7 @@ namespace NHapi.Model.V24.Segment{
         * Creates a new Z3L Segment
         */
         public Z3L() : 
-                base(null, null) {
+                this(null, null) {
         }
 
         /** 

@@ -29,7 +29,7 @@ namespace NHapi.Model.V24.Segment{
         * Creates a new Z3M Segment
         */
         public Z3M() : 
-                base(null, null) {
+                this(null, null) {
         }
 
         /** 

@@ -29,7 +29,7 @@ namespace NHapi.Model.V24.Segment{
         * Creates a new Z3N Segment
         */
         public Z3N() : 
-                base(null, null) {
+                this(null, null) {
         }
 
         /** 

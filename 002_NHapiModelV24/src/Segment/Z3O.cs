@@ -25,7 +25,7 @@ namespace NHapi.Model.V24.Segment
 		///<summary>
 		/// Creates a new Z3O segment without a parent or factory
 		///</summary>
-		public Z3O() : base(null, null)
+		public Z3O() : this(null, null)
 		{
 		}
 
@@ -35,8 +35,7 @@ namespace NHapi.Model.V24.Segment
 		public Z3O(IGroup parent, IModelClassFactory factory) : base(parent,factory)
 		{
 			// Every field is registered against the owning message; with the parameterless
-			// constructor both parent and factory are null, so no fields are added here at all and
-			// the getters depend on whatever GetField does for an empty segment.
+			// constructor both parent and factory are null, so the fields belong to no message.
 			IMessage i = Message;
 			try
 			{

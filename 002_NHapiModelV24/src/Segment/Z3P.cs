@@ -25,7 +25,7 @@ namespace NHapi.Model.V24.Segment{
         * Creates a new Z3P Segment
         */
         public Z3P() : 
-                base(null, null) {
+                this(null, null) {
         }
 
         /** 

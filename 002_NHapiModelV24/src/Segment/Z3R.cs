@@ -25,7 +25,7 @@ public class Z3R : AbstractSegment {
     /// Creates a new Z3R (药品库存信息) segment object that belongs to no message.
     ///</summary>
     public Z3R():
-            base(null, null){
+            this(null, null){
     }
 
     ///<summary> 

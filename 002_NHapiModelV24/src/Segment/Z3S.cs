@@ -27,7 +27,7 @@ public class Z3S : AbstractSegment {
     /// Creates a new Z3S (说明) segment object that belongs to no message.
     ///</summary>
     public Z3S():
-            base(null, null){
+            this(null, null){
     }
 
     ///<summary> 

@@ -39,10 +39,8 @@ namespace NHapi.Model.V24.Segment
     public class Z4A : AbstractSegment 
     {
         /// <summary>
-        /// This constructor passes no parent and no factory and registers no fields, so an instance
-        /// built this way has no field 1 to 25. Every getter below would then fail and rethrow as
-        /// System.Exception. Use the two-argument constructor for any segment whose fields are read
-        /// or written.
+        /// This constructor passes no parent and no factory to the two-argument constructor, so an
+        /// instance built this way has fields 1 to 25 that belong to no message.
         /// </summary>
         public Z4A() : base((IGroup)null, (IModelClassFactory)null) {
         }

@@ -26,7 +26,7 @@ public class Z4E : AbstractSegment {
     /// Creates a new Z4E segment
     /// </summary>
     public Z4E() : 
-            base(null, null) 
+            this(null, null) 
     {
     }
     

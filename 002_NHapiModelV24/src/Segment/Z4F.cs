@@ -27,7 +27,7 @@ public class Z4F : AbstractSegment {
     /// Creates a new Z4F segment
     /// </summary>
     public Z4F() : 
-            base(null, null) 
+            this(null, null) 
     {
     }
     

@@ -28,7 +28,7 @@ public class Z5A : AbstractSegment {
 	/// Creates a new Z5A segment
 	///</summary>
     public Z5A() : 
-        base(null, null){
+        this(null, null){
     }
 
     /// <summary>

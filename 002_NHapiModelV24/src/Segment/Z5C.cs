@@ -19,7 +19,7 @@ public class Z5C : AbstractSegment
 ///<summary>
 /// Creates a new Z5C segment
 ///</summary>
-public Z5C() : base(null, null) {
+public Z5C() : this(null, null) {
 }
 ///<summary>
 /// Creates a new Z5C segment

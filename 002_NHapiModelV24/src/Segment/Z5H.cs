@@ -16,7 +16,7 @@ namespace NHapi.Model.V24.Segment
         /// Initializes a new instance of the Z5H class without a parent.
         /// It is unlikely that you will want to use this constructor.
         /// </summary>
-        public Z5H():base(null, null){}
+        public Z5H():this(null, null){}
         /// <summary>
         /// Initializes a new instance of the Z5H class with a parent.
         /// It is unlikely that you will want to use this constructor.

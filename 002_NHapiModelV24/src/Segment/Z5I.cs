@@ -52,7 +52,7 @@ public class Z5I : AbstractSegment {
 		/// creates a new Z5I message segment with no parent
 		///</summary> 
 		public Z5I() :
-		        base(null,null) {
+		        this(null,null) {
 		}
 
 		///<summary>

@@ -30,7 +30,7 @@ namespace NHapi.Model.V24.Segment
 		/// Initializes a new instance of the Z5J class.
 		///creates a new Z5J Segment
 		/// </summary>
-        public Z5J() : base(null, null)
+        public Z5J() : this(null, null)
 		{
 
 		}

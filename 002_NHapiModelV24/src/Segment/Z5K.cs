@@ -39,7 +39,7 @@ namespace NHapi.Model.V24.Segment
         /// Creates a new Z5K Segment object that belongs
         /// to no Group and has its own ModelClassFactory
         /// </summary>
-		public Z5K() : base(null,null) 
+		public Z5K() : this(null,null) 
 		{
 		}
 

@@ -29,7 +29,7 @@ namespace NHapi.Model.V24.Segment
         /// Creates a new Z5L Segment object that belongs
         /// to no Group and has its own ModelClassFactory
         /// </summary>
-		public Z5L() : base(null,null) 
+		public Z5L() : this(null,null) 
 		{
 		}
 

@@ -36,8 +36,8 @@ public class Z5M : AbstractSegment {
     */
     public Z5M(IGroup parent, IModelClassFactory factory) : base(parent,factory){
        // Message is read once so that every field created below is bound to the same owning
-       // message. The no-argument constructor passes a null parent and registers no fields, so its
-       // accessors have nothing to return.
+       // message. The no-argument constructor passes a null parent, so its fields belong to no
+       // message.
        IMessage message = Message;
        try {
           // Field order sets the field numbers. The accessors read positions 1 to 16 in this
@@ -84,7 +84,7 @@ public class Z5M : AbstractSegment {
     /** 
         * Creates a new Z5M Segment with no parent
         */
-    public Z5M() : base(null, null){
+    public Z5M() : this(null, null){
     }
 
     /** 

@@ -55,7 +55,7 @@ public class Z5N : AbstractSegment {
     /** 
         * Creates a new Z5N Segment with no parent
         */
-    public Z5N() : base(null, null){
+    public Z5N() : this(null, null){
     }
 
     /** 

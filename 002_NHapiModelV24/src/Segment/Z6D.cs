@@ -26,7 +26,7 @@ namespace NHapi.Model.V24.Segment
 	    ///<summary>
 	    /// Creates a new Z6d segment
 	    ///</summary>
-		public Z6D() : base(null, null) {
+		public Z6D() : this(null, null) {
 		}
 
 		///<summary>
@@ -35,7 +35,7 @@ namespace NHapi.Model.V24.Segment
 		public Z6D(IGroup parent, IModelClassFactory factory) : base(parent, factory){
 		   // The field definitions below reach the base class through the Message property, so the
 		   // parent passed to the base constructor decides which message each field belongs to.
-		   // The parameterless constructor passes no parent and adds no fields.
+		   // The parameterless constructor passes no parent.
 		   IMessage fmessage = Message;
 		   try {
 					// The order of these add calls sets the field numbers 1 to 11, and the getters

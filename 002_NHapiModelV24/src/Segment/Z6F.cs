@@ -13,10 +13,9 @@ namespace NHapi.Model.V24.Segment{
 	public class Z6F : AbstractSegment {
 
         /// <summary>
-        /// This passes no parent and no factory and adds no fields. On an instance built this way
-        /// GetField finds no field numbers 1 to 6, so every getter below throws.
+        /// This passes no parent and no factory to the other constructor, which adds fields 1 to 6.
         /// </summary>
-        public Z6F() : base(null, null)
+        public Z6F() : this(null, null)
         {
         }
 

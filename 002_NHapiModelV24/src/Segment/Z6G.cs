@@ -35,7 +35,7 @@ namespace NHapi.Model.V24.Segment
 		///<summary>
 		/// Creates a new Z6G Segment without a parent group or factory
 		///</summary>
-		public Z6G() : base(null, null){
+		public Z6G() : this(null, null){
 		}
 
 		///<summary>

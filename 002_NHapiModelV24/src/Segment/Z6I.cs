@@ -40,7 +40,7 @@ public class Z6I : AbstractSegment {
     /** 
     * Creates a new Z6I Segment
     */
-    public Z6I() : base(null, null) {}
+    public Z6I() : this(null, null) {}
 
     public Z6I(IGroup parent, IModelClassFactory factory) : base(parent, factory){
        IMessage message = Message;

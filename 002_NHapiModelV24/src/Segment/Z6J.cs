@@ -22,7 +22,7 @@ public class Z6J : AbstractSegment {
     /// Creates a new Z6J segment
     /// </summary>
     public Z6J() : 
-            base(null, null) 
+            this(null, null) 
     {
     }
     

@@ -22,12 +22,12 @@ namespace NHapi.Model.V24.Segment
         /// Creates a new Z6L (Extended accession modification) segment object 
         /// </summary>
         public Z6L() : 
-                base(null,null){
+                this(null,null){
         }
 
         /// <summary>
-        /// This constructor registers all five fields; the parameterless one passes a null parent
-        /// and factory to the base.
+        /// This constructor registers all five fields; the parameterless one passes it a null
+        /// parent and factory.
         /// </summary>
         public Z6L(IGroup parent, IModelClassFactory factory) : 
                 base(parent, factory) {

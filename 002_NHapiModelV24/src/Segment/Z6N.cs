@@ -22,10 +22,10 @@ namespace NHapi.Model.V24.Segment {
 	[Serializable]
 	public class Z6N : AbstractSegment {
 		/// <summary>
-		/// Builds a segment with no parent group or factory. The field list below is never added
-		/// here, so no Z6N fields exist on an instance made this way.
+		/// Builds a segment with no parent group or factory; the other constructor adds the field
+		/// list below.
 		/// </summary>
-		public Z6N() : base(null, null) {
+		public Z6N() : this(null, null) {
 		}
 
 		/// <summary>

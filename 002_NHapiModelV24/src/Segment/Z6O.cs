@@ -22,10 +22,9 @@ namespace NHapi.Model.V24.Segment {
 	[Serializable]
 	public class Z6O : AbstractSegment {
 		/// <summary>
-		/// No parent or factory is given, and the field list below is not added, so an instance
-		/// made this way has no Z6O fields.
+		/// No parent or factory is given; the other constructor adds the field list below.
 		/// </summary>
-		public Z6O() : base(null, null) {
+		public Z6O() : this(null, null) {
 		}
 
 		/// <summary>

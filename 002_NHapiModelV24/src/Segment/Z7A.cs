@@ -45,7 +45,7 @@ namespace NHapi.Model.V24.Segment
 		* Creates a 医嘱项目 (Z7A) segment object that belongs to the given 
 		* message.
 		*/
-		public Z7A() : base(null,null){
+		public Z7A() : this(null,null){
 		}
 		/// <summary>
 		/// Each add call defines the next field in order, so the first call becomes field 1 and the

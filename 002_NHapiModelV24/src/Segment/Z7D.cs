@@ -19,7 +19,7 @@ public class Z7D : AbstractSegment {
 	* Creates a new Z7D Segment
 	*/
 	public Z7D() : 
-			base(null,null) {
+			this(null,null) {
 	}
 
 	/// <summary>

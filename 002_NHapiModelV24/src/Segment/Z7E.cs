@@ -17,7 +17,7 @@ public class Z7E : AbstractSegment {
 	* Creates a new Z7E Segment
 	*/
 	public Z7E() : 
-			base(null,null) {
+			this(null,null) {
 	}
 
 	/// <summary>

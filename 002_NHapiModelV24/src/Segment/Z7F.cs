@@ -20,7 +20,7 @@ public class Z7F : AbstractSegment {
 	* Creates a new Z7F Segment
 	*/
 	public Z7F() : 
-			base(null,null) {
+			this(null,null) {
 	}
 
 	/// <summary>

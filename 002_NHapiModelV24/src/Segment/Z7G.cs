@@ -19,9 +19,9 @@ namespace NHapi.Model.V24.Segment {
 	[Serializable]
 	public class Z7G : AbstractSegment {
 		/// <summary>
-		/// Parentless construction. Z7G fields are added only by the two-argument constructor.
+		/// Parentless construction. Z7G fields are added by the two-argument constructor it calls.
 		/// </summary>
-		public Z7G() : base(null, null) {
+		public Z7G() : this(null, null) {
 		}
 
 		/// <summary>

@@ -29,7 +29,7 @@ namespace NHapi.Model.V24.Segment{
 		/// <summary>
 		/// Creates a new Z8E segment
 		/// </summary>
-		public Z8E() : base(null, null) {            
+		public Z8E() : this(null, null) {            
 		}
 
 		/// <summary>

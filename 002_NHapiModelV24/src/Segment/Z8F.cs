@@ -28,7 +28,7 @@ namespace NHapi.Model.V24.Segment
         /** 
         * Creates a new Z8F segment
         */
-        public Z8F() : base(null, null) { }
+        public Z8F() : this(null, null) { }
         /** 
         * Creates a new Z8F segment
         */

@@ -28,7 +28,7 @@ namespace NHapi.Model.V24.Segment
         /** 
         * Creates a new Z8G segment
         */
-        public Z8G() : base(null, null) { }
+        public Z8G() : this(null, null) { }
         /** 
         * Creates a new Z8G segment
         */
