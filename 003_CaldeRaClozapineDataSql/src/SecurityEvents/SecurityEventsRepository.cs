@@ -127,9 +127,9 @@ namespace CaldeRa.Clozapine.Data.Sql.SecurityEvents
             returnResult.Item.SecurityEventType = sEventTypes
                 .FirstOrDefault();
 
-            // The acting user is always the context's current user; the user argument is only the
-            // target.
-            returnResult.Item.ActingUser = this.context.CurrentUser;
+            // The acting user is always the context's current user, loaded through this context as
+            // Create and Update do; the user argument is only the target.
+            returnResult.Item.ActingUser = this.context.CurrentUser == null ? null : await this.context.RegistryUsers.FindAsync(this.context.CurrentUser.Id);
             returnResult.Item.TargetUser = user;
 
             return returnResult;
