@@ -167,6 +167,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpPost]
+        [RequiresPermission(RegistryPermissionValue.WriteUsers)]
         public async Task<ActionResult> LoadFacilitiesAdmins(int facilityParentId, int userId, int deleteId)
         {
             var model = new SystemAdministrationViewModel();
