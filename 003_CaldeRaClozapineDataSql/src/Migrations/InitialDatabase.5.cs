@@ -60,7 +60,7 @@ namespace CaldeRa.Clozapine.Data.Sql.Migrations
                         CreateUserSecurityId = c.String(nullable: false),
                         ModifyDateTime = c.DateTime(nullable: false, precision: 7, storeType: "datetime2"),
                         ModifyUserSecurityId = c.String(nullable: false),
-                        RowVersionId = c.Int(nullable: false),
+                        RowVersionId = c.Int(nullable: false, defaultValue: 0),
                     })
                 .PrimaryKey(t => t.OutpatientOrderId);
             
@@ -77,7 +77,7 @@ namespace CaldeRa.Clozapine.Data.Sql.Migrations
                         CreateUserSecurityId = c.String(nullable: false),
                         ModifyDateTime = c.DateTime(nullable: false, precision: 7, storeType: "datetime2"),
                         ModifyUserSecurityId = c.String(nullable: false),
-                        RowVersionId = c.Int(nullable: false),
+                        RowVersionId = c.Int(nullable: false, defaultValue: 0),
                     })
                 .PrimaryKey(t => t.OutpatientRefillId);
             
@@ -109,7 +109,7 @@ namespace CaldeRa.Clozapine.Data.Sql.Migrations
                         CreateUserSecurityId = c.String(nullable: false, maxLength: 50),
                         ModifyDateTime = c.DateTime(nullable: false, precision: 7, storeType: "datetime2"),
                         ModifyUserSecurityId = c.String(nullable: false, maxLength: 50),
-                        RowVersionId = c.Int(nullable: false),
+                        RowVersionId = c.Int(nullable: false, defaultValue: 0),
                     })
                 .PrimaryKey(t => t.ConsultTypeId);
             
@@ -125,7 +125,7 @@ namespace CaldeRa.Clozapine.Data.Sql.Migrations
                         CreateUserSecurityId = c.String(nullable: false, maxLength: 50),
                         ModifyDateTime = c.DateTime(nullable: false, precision: 7, storeType: "datetime2"),
                         ModifyUserSecurityId = c.String(nullable: false, maxLength: 50),
-                        RowVersionId = c.Int(nullable: false),
+                        RowVersionId = c.Int(nullable: false, defaultValue: 0),
                     })
                 .PrimaryKey(t => t.DiagnosisTypeId);
             
@@ -139,7 +139,7 @@ namespace CaldeRa.Clozapine.Data.Sql.Migrations
                         CreateUserSecurityId = c.String(nullable: false, maxLength: 50),
                         ModifyDateTime = c.DateTime(nullable: false, precision: 7, storeType: "datetime2"),
                         ModifyUserSecurityId = c.String(nullable: false, maxLength: 50),
-                        RowVersionId = c.Int(nullable: false),
+                        RowVersionId = c.Int(nullable: false, defaultValue: 0),
                     })
                 .PrimaryKey(t => t.FacilityMedicationOrderId);
 
