@@ -108,6 +108,13 @@ namespace Registry.Tests
             var created = events.Single(e => e.EventDetails == "User remover Created");
             Assert.Equal("remover", created.TargetUser);
             Assert.Equal("admin", created.ActingUser);
+
+            // The administrator edits their own account, and that event names them as both.
+            var self = Open(new UsersController(), admin, "Edit");
+            Redirect(await self.Edit(Bind<EditUserViewModel>(self, "User.Id=" + TestDatabase.AdminId +
+                "&User.UserName=admin&User.FirstName=System&User.LastName=Administrator&User.Active=true&User.Roles[0].Id=1&User.Roles[0].Selected=true")), "Index");
+            events = Model<SecurityEventListViewModel>(await Open(new SecurityEventsController(), admin, "Index").Index(1, 100)).SecurityEvents;
+            Assert.Contains(events, e => e.EventDetails == "User admin Edited" && e.TargetUser == "admin" && e.ActingUser == "admin");
         }
 
         [Fact]
