@@ -135,15 +135,15 @@ namespace Registry.Tests
             return ((LogEntryListViewModel)View(result)).LogEntries.Select(e => e.Id).ToArray();
         }
 
-        /// <summary>The web app's NLog section (005/Web.config), its database target on the test database.</summary>
+        /// <summary>The web app's NLog section (CaldeRa.Talmevik.Registry/Web.config), its database target on the test database.</summary>
         private static bool UseWebConfigLogging()
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "005_CaldeRaTalmevikRegistry", "Web.config")))
+            while (!File.Exists(Path.Combine(dir.FullName, "CaldeRa.Talmevik.Registry", "Web.config")))
             {
                 dir = dir.Parent;
             }
-            var config = new XmlLoggingConfiguration(Path.Combine(dir.FullName, "005_CaldeRaTalmevikRegistry", "Web.config"));
+            var config = new XmlLoggingConfiguration(Path.Combine(dir.FullName, "CaldeRa.Talmevik.Registry", "Web.config"));
             var target = (DatabaseTarget)config.FindTargetByName("database");
             using (var context = new TalmevikContext())
             {

@@ -7,7 +7,7 @@ using CaldeRa.Clozapine.Data.Sql;
 namespace Registry.Tests
 {
     /// <summary>
-    /// A new SQLite database for the test run: 003's schema and seed data (user 1 "admin" holding every
+    /// A new SQLite database for the test run: CaldeRa.Clozapine.Data.Sql's schema and seed data (user 1 "admin" holding every
     /// permission), plus a facility and a user "clerk" whose only role holds ReadPatients.
     /// </summary>
     public static class TestDatabase

@@ -160,7 +160,7 @@ namespace Registry.Tests
             }
             Assert.True(Routes.TryGetValue(view.ViewData, out var route), "The result's controller was not opened by Open");
             var name = string.IsNullOrEmpty(view.ViewName) ? route.Values["action"] : view.ViewName;
-            var views = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../005_CaldeRaTalmevikRegistry/Views");
+            var views = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../CaldeRa.Talmevik.Registry/Views");
             Assert.True(File.Exists(Path.Combine(views, (string)route.Values["controller"], name + ".cshtml")) || File.Exists(Path.Combine(views, "Shared", name + ".cshtml")),
                 $"No view {route.Values["controller"]}/{name}");
             return view.Model;
