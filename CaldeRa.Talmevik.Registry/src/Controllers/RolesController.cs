@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Threading.Tasks;
 using System.Web.Mvc;
+using CaldeRa.Talmevik.Data.Common.SecurityEvents;
 using CaldeRa.Talmevik.Data.Common.Repository;
 using CaldeRa.Talmevik.Data.Common.RegistryPermissions;
 using CaldeRa.Talmevik.Data.Common.Results;
@@ -111,7 +112,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
                             Success("Role added successfully");
 
                             var eventResult = await Repository.SecurityEvents.Log(
-                                3,
+                                (int)SecurityEventTypeValue.RoleCreated,
                                 "RoleCreated",
                                 "Role Created",
                                 "Role " + createResult.Item.RoleName + " Created",
@@ -244,7 +245,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
                                 Success("The role has been updated successfully");
 
                                 var eventData = await Repository.SecurityEvents.Log(
-                                    4,
+                                    (int)SecurityEventTypeValue.RoleEdited,
                                     "RoleEdited",
                                     "Role Edited",
                                     "Role " + updateResult.Item.RoleName + " Edited",
@@ -323,7 +324,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
                                 Success("The role has been deleted");
 
                                 var eventData = await Repository.SecurityEvents.Log(
-                                    5,
+                                    (int)SecurityEventTypeValue.RoleDeleted,
                                     "RoleDeleted",
                                     "Role Deleted",
                                     "Role " + updateResult.Item.RoleName + " Deleted",
