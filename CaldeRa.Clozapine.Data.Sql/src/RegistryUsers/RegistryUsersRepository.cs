@@ -363,7 +363,7 @@ namespace CaldeRa.Clozapine.Data.Sql.RegistryUsers
             var resultList = new ListResult<RegistryUser>();
             var baseQuery = GetBaseListQuery();
             if(baseQuery != null)
-                resultList.List = baseQuery.Where(u => u.RegistryUserStatus == null || u.RegistryUserStatus.Id == 3).OrderBy(u => u.UserName).ToList();
+                resultList.List = baseQuery.Where(u => u.RegistryUserStatus == null || u.RegistryUserStatus.Id == (int)RegistryUserStatusValue.Active).OrderBy(u => u.UserName).ToList();
             if (resultList.List != null)
             {
                 resultList.Success = true;

@@ -125,7 +125,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
 			PrepModel(model);
 
 			//Initialize default CodeSet
-			model.Code.CodeSetId = 4;
+			model.Code.CodeSetId = (int)CodeSetValue.Talmevik;
 			
 			model.PageTitle = "Add Diagnosis Code";
 			return View("AddEdit", model);
