@@ -67,7 +67,7 @@ namespace CaldeRa.Clozapine.Data.Sql.HL7Messages
 
       // Newest first by Recieved. Page is 1-based, so page 3 with pageSize 20 skips 40 rows.
       // The filters below run in the database before the page is taken.
-      var query = dbSet.AsQueryable();
+      var query = GetBaseListQuery();
       var filtered = query;
       var receivedDay = ReceivedDate.Date;
       var nextDay = receivedDay.AddDays(1);
@@ -91,14 +91,6 @@ namespace CaldeRa.Clozapine.Data.Sql.HL7Messages
         {
           filtered = query.Where(p => p.Recieved >= receivedDay && p.Recieved < nextDay && p.Content.ToUpper().Contains(searchMessageType.ToUpper()));
         }
-      }
-      else if (sortDirection == ListSortDirection.Ascending)
-      {
-        filtered = query;
-      }
-      else
-      {
-        filtered = query;
       }
 
       // This counts every row matching the filters, not just the returned page.
