@@ -1,7 +1,10 @@
+using System.Linq;
+using System.Reflection;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Security;
 using CaldeRa.Talmevik.Data.Common.RegistryPermissions;
+using CaldeRa.Talmevik.Registry.Controllers;
 using CaldeRa.Talmevik.Registry.Filters;
 using Xunit;
 using static Registry.Tests.WebTestHelper;
@@ -32,6 +35,32 @@ namespace Registry.Tests
             Assert.Equal("admin", home.CurrentUser.UserName);
             Assert.NotNull(home.CurrentFacility);
             Assert.Equal(TestDatabase.FacilityId, home.CurrentFacility.Id);
+        }
+
+        [Fact]
+        public void UnknownFacilityCookie_ShowsTheErrorAndTheRequestGoesOnWithoutAFacility()
+        {
+            var cookies = SignIn(TestDatabase.AdminId, 0);
+            cookies[1] = new HttpCookie("Facility", "987654");
+
+            var home = NextRequest(cookies);
+
+            Assert.Null(WebTestHelper.RunFilters(home, null));
+            Assert.Null(home.CurrentFacility);
+            Assert.Equal("admin", home.CurrentUser.UserName);
+            Assert.Equal("Item not found", home.TempData["danger"]);
+        }
+
+        [Fact]
+        public void PostActions_AllValidateTheAntiForgeryToken()
+        {
+            var unguarded = typeof(HomeController).Assembly.GetTypes()
+                .Where(t => typeof(Controller).IsAssignableFrom(t))
+                .SelectMany(t => t.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                .Where(m => m.IsDefined(typeof(HttpPostAttribute)) && !m.IsDefined(typeof(ValidateAntiForgeryTokenAttribute)))
+                .Select(m => m.DeclaringType.Name + "." + m.Name);
+
+            Assert.Empty(unguarded);
         }
 
         [Fact]

@@ -71,6 +71,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [System.Web.Mvc.HttpPost]
+        [System.Web.Mvc.ValidateAntiForgeryToken]
         [Filters.RequiresPermission(RegistryPermissionValue.WriteUsers)]
         public async Task<ActionResult> LoadFacilitiesAdmin(int facilityParentId, int userId,int deleteId)
         {

@@ -275,6 +275,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpPost]
+        [ValidateAntiForgeryToken]
         [RequiresPermission(RegistryPermissionValue.DeleteRoles)]
         public async Task<ActionResult> Delete(int deleteId)
         {

@@ -167,6 +167,7 @@ namespace CaldeRa.Talmevik.Registry.Controllers
         }
 
         [HttpPost]
+        [ValidateAntiForgeryToken]
         [RequiresPermission(RegistryPermissionValue.WriteUsers)]
         public async Task<ActionResult> LoadFacilitiesAdmins(int facilityParentId, int userId, int deleteId)
         {

@@ -98,11 +98,11 @@ namespace CaldeRa.Talmevik.Registry.Controllers.Common
                     else
                     {
                        this.CurrentFacility = facilityResult.Item;                        
-                    }
 
-                    // Set Facility in MappedDiagnosticContext so that logging has Facility info.
-                    string facilityName = string.IsNullOrWhiteSpace(this.CurrentFacility.ShortName) ? this.CurrentFacility.StationName : this.CurrentFacility.ShortName;
-                    MappedDiagnosticsContext.Set("facility", facilityName);
+                       // Set Facility in MappedDiagnosticContext so that logging has Facility info.
+                       string facilityName = string.IsNullOrWhiteSpace(this.CurrentFacility.ShortName) ? this.CurrentFacility.StationName : this.CurrentFacility.ShortName;
+                       MappedDiagnosticsContext.Set("facility", facilityName);
+                    }
                 }
             }
 
