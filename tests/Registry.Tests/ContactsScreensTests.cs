@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
+using CaldeRa.Clozapine.Data.Sql;
+using CaldeRa.Talmevik.Data.Common.DeletedItems;
 using CaldeRa.Talmevik.Data.Common.Results;
 using CaldeRa.Talmevik.Registry.Controllers;
 using CaldeRa.Talmevik.Registry.Models.Common;
@@ -142,6 +144,58 @@ namespace Registry.Tests
             var facilities = Open(new FacilitiesController(), "Delete");
             Redirect(await facilities.Delete(facilityId, ""), "Index");
             Assert.Equal("The facility has been deleted", facilities.TempData["success"]);
+        }
+
+        [Fact]
+        public async Task PharmacyPhoneOrDea_OfAnotherPharmacy_IsRefused_AndNothingChanges()
+        {
+            var facilityId = await AddFacility(Rnd.Next(600, 1000));
+            var mine = await AddPharmacyWithPhoneAndDea(facilityId);
+            var other = await AddPharmacyWithPhoneAndDea(facilityId);
+            var theirs = (PharmacyEditViewModel)View(await Open(new PharmaciesController(), "Edit").Edit(other));
+            var theirPhone = Assert.Single(theirs.PhoneNumbers);
+            var theirDea = Assert.Single(theirs.Deas);
+
+            var phone = Open(new PharmaciesController(), "SavePhoneNumber");
+            EditId(await phone.SavePhoneNumber(Bind<PharmacyEditViewModel>(phone, $"Id={mine}&NewPhoneNumber.Id={theirPhone.Id}&NewPhoneNumber.PhoneNumberType=Office&NewPhoneNumber.Number=(650) 555-0199")));
+            Assert.Equal("Invalid phone number Id", phone.TempData["danger"]);
+            var deas = Open(new PharmaciesController(), "SaveDea");
+            var dea = Json(await deas.SaveDea(Bind<DeaModalViewModel>(deas, $"Id={theirDea.Id}&ParentId={mine}&Number={DeaNumber("BP")}&Expiration=06/30/2030&Status=Unknown")));
+            Assert.False(dea.Success);
+            Assert.Equal("Invalid dea Id", dea.Message);
+
+            var after = (PharmacyEditViewModel)View(await Open(new PharmaciesController(), "Edit").Edit(other));
+            Assert.Equal(theirPhone.Number, Assert.Single(after.PhoneNumbers).Number);
+            Assert.Equal(theirDea.Number, Assert.Single(after.Deas).Number);
+        }
+
+        [Fact]
+        public async Task PharmacyDelete_RefusedByItsPharmacist_LeavesNoDeletedItem()
+        {
+            var pharmacyId = await AddPharmacyWithPhoneAndDea(await AddFacility(Rnd.Next(600, 1000)));
+            TestDatabase.InsertPharmacist(pharmacyId);
+
+            var delete = Open(new PharmaciesController(), "Delete");
+            Redirect(await delete.Delete(pharmacyId, ""), "Index");
+
+            Assert.Contains("FOREIGN KEY constraint failed", (string)delete.TempData["danger"]);
+            View(await Open(new PharmaciesController(), "Edit").Edit(pharmacyId));
+            using (var context = new TalmevikContext())
+            {
+                Assert.False(context.Set<DeletedItem>().Any(d => d.Table == "Pharmacies" && d.OriginalId == pharmacyId));
+            }
+        }
+
+        private static async Task<int> AddPharmacyWithPhoneAndDea(int facilityId)
+        {
+            var pharmacies = Open(new PharmaciesController(), "Create");
+            var pharmacyId = EditId(await pharmacies.Create(Bind<PharmacyCreateViewModel>(pharmacies,
+                $"Id=0&DbaName=Pharmacy {Rnd.Next(100000)}&ParentId={facilityId}&Address.City=Springfield&Active=true&ContinueEditing=true")));
+            var deas = Open(new PharmaciesController(), "SaveDea");
+            Assert.True(Json(await deas.SaveDea(Bind<DeaModalViewModel>(deas, $"Id=0&ParentId={pharmacyId}&Number={DeaNumber("BP")}&Expiration=06/30/2030&Status=Unknown"))).Success);
+            var phone = Open(new PharmaciesController(), "SavePhoneNumber");
+            EditId(await phone.SavePhoneNumber(Bind<PharmacyEditViewModel>(phone, $"Id={pharmacyId}&NewPhoneNumber.Id=0&NewPhoneNumber.PhoneNumberType=Office&NewPhoneNumber.Number=(650) 555-0{Rnd.Next(100, 999)}")));
+            return pharmacyId;
         }
 
         private static async Task<int> AddFacility(int station)

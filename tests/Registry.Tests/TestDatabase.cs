@@ -87,6 +87,12 @@ INSERT INTO RegistryUserRoles (RegistryUser_Id, Role_Id) VALUES (2, 2);";
             return Insert("INSERT INTO Prescribers (PrescriberName_First, PrescriberName_Last, DateRegistered, Created, LastModified, CreatedBy_Id) VALUES ('Eva', 'Lund', datetime('now'), datetime('now'), datetime('now'), 1)");
         }
 
+        /// <summary>Adds the pharmacist "Berg, Ann" working at the pharmacy and returns its id.</summary>
+        public static int InsertPharmacist(int pharmacyId)
+        {
+            return Insert("INSERT INTO Pharmacists (PharmacistName_First, PharmacistName_Last, Created, LastModified, CreatedBy_Id, Pharmacy_Id) VALUES ('Ann', 'Berg', datetime('now'), datetime('now'), 1, " + pharmacyId + ")");
+        }
+
         /// <summary>Adds a Clozapine 100 mg tablet medication with a new NDC package code and returns its id.</summary>
         public static int InsertMedication()
         {

@@ -59,5 +59,19 @@ namespace CaldeRa.Clozapine.Data.Sql.DeletedItems
             }
             return returnResult;
         }
+
+        public async Task<OperationResult> Delete(int id)
+        {
+            var returnResult = new OperationResult();
+            var item = await dbSet.FindAsync(id);
+            if (item == null)
+                returnResult.Message = "Item not found";
+            else
+            {
+                dbSet.Remove(item);
+                returnResult.Success = await context.SaveChangesAsync() > 0;
+            }
+            return returnResult;
+        }
     }
 }

@@ -337,6 +337,7 @@ namespace CaldeRa.Clozapine.Data.Sql.Pharmacies
                     if (original == null)
                     {
                         returnResult.Message = "Invalid dea Id";
+                        return returnResult;
                     }
                     else
                     {
@@ -349,8 +350,6 @@ namespace CaldeRa.Clozapine.Data.Sql.Pharmacies
                         original.Comment = dea.Comment;
                     }
 
-                    // This save also runs when the DEA id was not found. With nothing changed, the
-                    // result then depends on how SaveChanges treats a save with no changes.
                     returnResult = await SaveChanges(pharmacy);
                     if (returnResult.Success)
                     {
@@ -435,6 +434,7 @@ namespace CaldeRa.Clozapine.Data.Sql.Pharmacies
                 if (original == null)
                 {
                     returnResult.Message = "Invalid phone number Id";
+                    return returnResult;
                 }
                 else
                 {
@@ -445,8 +445,6 @@ namespace CaldeRa.Clozapine.Data.Sql.Pharmacies
                     original.Extension = phoneNumber.Extension;
                 }
 
-                // As with DEAs, this save runs even when the phone number id was not found in this
-                // pharmacy.
                 returnResult = await SaveChanges(pharmacy);
                 if (returnResult.Success)
                 {

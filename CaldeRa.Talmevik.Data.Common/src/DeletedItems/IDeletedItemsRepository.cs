@@ -6,8 +6,13 @@ namespace CaldeRa.Talmevik.Data.Common.DeletedItems
     public interface IDeletedItemsRepository
     {
         /// <summary>
-        /// Only creation is offered; deleted items are recorded, never updated here.
+        /// Deleted items are recorded, never updated here.
         /// </summary>
         Task<OperationResult> Create(DeletedItem item);
+
+        /// <summary>
+        /// Removes a record again when the delete it was made for fails.
+        /// </summary>
+        Task<OperationResult> Delete(int id);
     }
 }

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Data;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using CaldeRa.Talmevik.Data.Common.Deas;
@@ -324,11 +325,22 @@ namespace CaldeRa.Talmevik.Registry.Controllers
                     }
                     else
                     {
-                        // If this delete fails, the archive record created above is not removed,
-                        // so a deleted-item entry can exist for a pharmacy that is still present.
-                        OperationResult deletePharmResult = await Repository.Pharmacies.Delete(deleteId);
+                        OperationResult deletePharmResult;
+                        try
+                        {
+                            deletePharmResult = await Repository.Pharmacies.Delete(deleteId);
+                        }
+                        catch (DataException ex)
+                        {
+                            // Rows that still point to the pharmacy fail the delete with an exception.
+                            deletePharmResult = new OperationResult { Message = ex.GetBaseException().Message };
+                        }
                         if (!deletePharmResult.Success)
                         {
+                            // The archive record is removed again, so no deleted-item entry stays for a
+                            // pharmacy that is still present. A new repository does it, as this one's
+                            // context still holds the failed delete.
+                            await Clozapine.Data.TalmevikRepositoryFactory.GetRepository().Deletes.Delete(delItem.Id);
                             Error(deletePharmResult.Message);
                         }
                         else
