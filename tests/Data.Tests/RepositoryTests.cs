@@ -5,17 +5,21 @@ using System.Data.Entity;
 using System.Linq;
 using System.Threading.Tasks;
 using CaldeRa.Clozapine.Data.Sql;
+using CaldeRa.Clozapine.Data.Sql.SystemAdministrators;
 using CaldeRa.Talmevik.Data.Common;
 using CaldeRa.Talmevik.Data.Common.ClozapineTreatments;
 using CaldeRa.Talmevik.Data.Common.Contacts;
 using CaldeRa.Talmevik.Data.Common.DeletedItems;
 using CaldeRa.Talmevik.Data.Common.Facilities;
+using CaldeRa.Talmevik.Data.Common.FacilityRegistryUsers;
 using CaldeRa.Talmevik.Data.Common.Patients;
 using CaldeRa.Talmevik.Data.Common.Pharmacies;
 using CaldeRa.Talmevik.Data.Common.Prescribers;
 using CaldeRa.Talmevik.Data.Common.RegistryPermissions;
 using CaldeRa.Talmevik.Data.Common.RegistryUsers;
+using CaldeRa.Talmevik.Data.Common.Rems;
 using CaldeRa.Talmevik.Data.Common.Roles;
+using CaldeRa.Talmevik.Data.Common.SystemAdministrators;
 using Xunit;
 
 namespace Data.Tests
@@ -244,6 +248,44 @@ namespace Data.Tests
                     .Single(d => d.Table == "Prescribers" && d.OriginalId == prescriber.Item.Id);
                 Assert.Equal(DatabaseFixture.AdminId, record.DeletedBy.Id);
                 Assert.Contains(read.Item.PrescriberName.Last, record.Details);
+            }
+        }
+
+        [Fact]
+        public void LookupRowsReadTheirValueFromTheirId()
+        {
+            var repository = DatabaseFixture.Repository();
+
+            Assert.Equal(ContactPreferenceValue.Fax, repository.GetLookupRepository<ContactPreference>().Read(1).Item.Value);
+            Assert.Equal(RemsTransmissionStatusValue.Transmitted, repository.GetLookupRepository<RemsTransmissionStatus>().Read(2).Item.Value);
+            Assert.Equal(TreatmentRationaleValue.BenefitsOutweighRisks, repository.GetLookupRepository<TreatmentRationale>().Read(1).Item.Value);
+            Assert.Equal(TreatmentContinuationValue.UntilSpecificDate, repository.GetLookupRepository<TreatmentContinuation>().Read(2).Item.Value);
+        }
+
+        [Fact]
+        public async Task AdministratorUpdates_StoreTheNewUser_AndKeepTheFacility()
+        {
+            var user = await DatabaseFixture.Repository().Users.Create(RepositoryJobTests.NewUser(1));
+            var context = new TalmevikContext { CurrentUser = new RegistryUser { Id = DatabaseFixture.AdminId } };
+            var created = await new SystemAdministratorsRepository(context).Create(new SystemAdministrator { User = context.RegistryUsers.Find(DatabaseFixture.AdminId) });
+            context = new TalmevikContext { CurrentUser = new RegistryUser { Id = DatabaseFixture.AdminId } };
+            var updated = await new SystemAdministratorsRepository(context).Update(new SystemAdministrator { Id = created.Item.Id, User = new RegistryUser { Id = user.Item.Id } });
+            Assert.True(updated.Success, updated.Message);
+
+            var facility = await RepositoryJobTests.CreateFacility();
+            var admin = await DatabaseFixture.Repository().FacilityRegistryUsers.Createadmin(facility.Id, user.Item.Id);
+            Assert.True(admin.Success, admin.Message);
+            var restamped = await DatabaseFixture.Repository().FacilityRegistryUsers.Update(new FacilityRegistryUser
+            {
+                Facility = new Facility { Id = facility.Id, StationName = facility.StationName, ShortName = facility.ShortName, StationNumber = facility.StationNumber, Visn = facility.Visn },
+                RegistryUser = new RegistryUser { Id = user.Item.Id },
+            });
+            Assert.True(restamped.Success, restamped.Message);
+
+            using (var check = new TalmevikContext())
+            {
+                Assert.Equal(user.Item.Id, check.SystemAdministrators.Include(a => a.User).Single(a => a.Id == created.Item.Id).User.Id);
+                Assert.Equal(1, check.Facilities.Count(f => f.StationName == facility.StationName));
             }
         }
 

@@ -198,7 +198,7 @@ namespace CaldeRa.Clozapine.Data.Sql.FacilityRegistryUsers
             original.LastModifiedBy = await context.RegistryUsers.FindAsync(context.CurrentUser.Id);
 
             //Can only update the facility
-            original.Facility = item.Facility;
+            original.Facility = await context.Facilities.FindAsync(item.Facility.Id);
             original.LastModified = DateTime.UtcNow;
 
             returnResult = await SaveChanges(original);

@@ -56,6 +56,10 @@ namespace CaldeRa.Clozapine.Data.Sql.SystemAdministrators
                 return returnResult;
             }
 
+            // The user is loaded through the context so it is attached as an existing user rather
+            // than inserted as a new one.
+            original.User = await context.RegistryUsers.FindAsync(item.User.Id);
+
             //Fields the user should not be able to update
             original.LastModifiedBy = await context.RegistryUsers.FindAsync(context.CurrentUser.Id);
             original.LastModified = DateTime.UtcNow;

@@ -3,14 +3,15 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace CaldeRa.Talmevik.Data.Common.ClozapineTreatments
 {
     /// <summary>
-    /// Value is not stored.
+    /// Value casts to and from Id, so each enum number must equal the Id of its row.
     /// </summary>
     public class TreatmentContinuation : Lookup
     {
-        /// <summary>
-        /// Not mapped, so this value is held only in memory.
-        /// </summary>
         [NotMapped]
-        public TreatmentContinuationValue Value { get; set; }
+        public TreatmentContinuationValue Value
+        {
+            get { return (TreatmentContinuationValue) Id; }
+            set { Id = (int) value; }
+        }
     }
 }

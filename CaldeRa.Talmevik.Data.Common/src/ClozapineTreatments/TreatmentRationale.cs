@@ -3,14 +3,15 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace CaldeRa.Talmevik.Data.Common.ClozapineTreatments
 {
     /// <summary>
-    /// Value is not stored.
+    /// Value casts to and from Id, so each enum number must equal the Id of its row.
     /// </summary>
     public class TreatmentRationale : Lookup
     {
-        /// <summary>
-        /// Not mapped, so this value is held only in memory.
-        /// </summary>
         [NotMapped]
-        public TreatmentRationaleValue Value { get; set; }
+        public TreatmentRationaleValue Value
+        {
+            get { return (TreatmentRationaleValue) Id; }
+            set { Id = (int) value; }
+        }
     }
 }

@@ -3,14 +3,15 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace CaldeRa.Talmevik.Data.Common.Prescribers
 {
     /// <summary>
-    /// Value is not stored.
+    /// Value casts to and from Id, so each enum number must equal the Id of its row.
     /// </summary>
     public class ContactPreference : Lookup
     {
-        /// <summary>
-        /// Not mapped, so this value is held only in memory.
-        /// </summary>
         [NotMapped]
-        public ContactPreferenceValue Value { get; set; }
+        public ContactPreferenceValue Value
+        {
+            get { return (ContactPreferenceValue) Id; }
+            set { Id = (int) value; }
+        }
     }
 }

@@ -15,6 +15,10 @@ namespace CaldeRa.Talmevik.Data.Common.Rems
 		/// The value.
 		/// </value>
 		[NotMapped]
-		public RemsTransmissionStatusValue Value { get; set; }
+		public RemsTransmissionStatusValue Value
+		{
+			get { return (RemsTransmissionStatusValue) Id; }
+			set { Id = (int) value; }
+		}
 	}
 }
