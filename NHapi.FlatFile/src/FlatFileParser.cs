@@ -396,8 +396,8 @@ namespace NHapi.FlatFile.Parser
             str = st.NextToken();
 
             // A delimiter that directly follows another delimiter, or starts the input, adds null
-            // for the empty field between them. A trailing delimiter adds nothing, so "A|" gives
-            // only ["A"].
+            // for the empty field between them. A trailing delimiter adds null for the empty last
+            // field after the loop, so "A|" gives ["A", null].
             if(str.Equals(delim)) 
             {
                 if(last_was_delim)
@@ -410,6 +410,8 @@ namespace NHapi.FlatFile.Parser
                 last_was_delim = false;
             }
         }
+        if (last_was_delim && StringArray.Count > 0)
+            StringArray.Add(null);
 
         String[] ResultStringArray = new String[StringArray.Count];
         for (int i=0; i<StringArray.Count; i++)

@@ -91,6 +91,16 @@ namespace NHapi.Tests
         public void SplitKeepsEmptyFieldAsNull()
         {
             Assert.Equal(new[] { "A", null, "C" }, FlatFileParser.Split("A||C", "|", true));
+            Assert.Equal(new[] { "A", null }, FlatFileParser.Split("A|", "|", true));
+        }
+
+        [Fact]
+        public void RecordWhoseLastFieldsAreEmptyIsParsed()
+        {
+            Terser terser = new Terser(new FlatFileParser().Parse(Oru.Replace("|Green|Ann|20240301\r\n", "|Green|\r\n")));
+
+            Assert.Equal("Green", Get(terser, "/PATIENT_RESULT/PATIENT/PV1", 9, 2));
+            Assert.Null(Get(terser, "/PATIENT_RESULT/PATIENT/PV1", 9, 3));
         }
 
         [Fact]
