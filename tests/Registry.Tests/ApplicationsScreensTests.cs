@@ -85,7 +85,9 @@ namespace Registry.Tests
             Assert.Contains(details.AppHistory.Events, e => e.EventType == ApplicationHistoryEventType.Completed);
             var patientId = details.Patient.Id;
             Assert.True(patientId > 0);
-            var listed = ((ApplicationListViewModel)View(Open(new ApplicationsController(), "Index").Index(1, 100), null)).List.Single(a => a.Id == appId);
+            var listed = Assert.Single(((ApplicationListViewModel)View(Open(new ApplicationsController(), "Index").Index(1, 100, lastName), null)).List);
+            Assert.Equal(appId, listed.Id);
+            Assert.Empty(((ApplicationListViewModel)View(Open(new ApplicationsController(), "Index").Index(1, 100, "No" + lastName), null)).List);
             Assert.Equal("Complete", listed.ApplicationStatus);
             Assert.StartsWith("SP", listed.TalmevikId);
 

@@ -452,7 +452,7 @@ namespace CaldeRa.Clozapine.Data.Sql.DrabeTros
             return dbSet.Any(p => p.Id == id && p.CompleteDate != DateTime.MinValue);
         }
 
-        public PagedListResult<DrabeTro> ReadAppPage(int page, int pageSize, ListSortDirection sortDirection)
+        public PagedListResult<DrabeTro> ReadAppPage(int page, int pageSize, ListSortDirection sortDirection, string search)
         {
             var returnResult = new PagedListResult<DrabeTro>
             {
@@ -460,6 +460,11 @@ namespace CaldeRa.Clozapine.Data.Sql.DrabeTros
                 PageSize = pageSize
             };
             var baseQuery = GetBaseListQuery();
+            // The search text matches the patient's last name or SSN.
+            if (!string.IsNullOrWhiteSpace(search))
+            {
+                baseQuery = baseQuery.Where(v => v.PatientName.Last.Contains(search) || v.PatientSsn.Contains(search));
+            }
             returnResult.TotalResults = baseQuery.Count();
             // Both directions start from the same base query; descending reverses its order.
             returnResult.List = sortDirection == ListSortDirection.Ascending

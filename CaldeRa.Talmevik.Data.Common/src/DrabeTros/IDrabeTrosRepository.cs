@@ -38,6 +38,6 @@ namespace CaldeRa.Talmevik.Data.Common.DrabeTros
         /// Synchronous check of whether the application is complete.
         /// </summary>
         bool ApplicationIsComplete(int id);
-        PagedListResult<DrabeTro> ReadAppPage(int page, int pageSize, ListSortDirection sortDirection);
+        PagedListResult<DrabeTro> ReadAppPage(int page, int pageSize, ListSortDirection sortDirection, string search);
     }
 }

@@ -44,7 +44,8 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
             var pagedResult = Repository.Applications.ReadAppPage(
                 page: page,
                 pageSize: pageSize,
-                sortDirection: System.ComponentModel.ListSortDirection.Ascending);
+                sortDirection: System.ComponentModel.ListSortDirection.Ascending,
+                search: search);
 
             if (pagedResult.Success) {
                 foreach (var a in pagedResult.List) {
@@ -52,6 +53,9 @@ namespace CaldeRa.Talmevik.Registry.Controllers {
                 }
                 vm.Paging.SetPagingData(pageSize, page, pagedResult.TotalResults);
                 vm.Paging.BaseUrl = BaseUrl + "Applications/Index";
+                if (!string.IsNullOrWhiteSpace(search)) {
+                    vm.Paging.AdditionalParameters = "&search=" + System.Web.HttpUtility.UrlEncode(search);
+                }
             }
             else {
                 Error(pagedResult.Message);
