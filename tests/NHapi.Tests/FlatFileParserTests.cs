@@ -95,7 +95,7 @@ namespace NHapi.Tests
         }
 
         [Fact]
-        public void RecordWhoseLastFieldsAreEmptyIsParsed()
+        public void RecordWhoseLastFieldIsEmptyIsParsed()
         {
             Terser terser = new Terser(new FlatFileParser().Parse(Oru.Replace("|Green|Ann|20240301\r\n", "|Green|\r\n")));
 
